@@ -1,0 +1,9 @@
+namespace RenlaTro.Common.ApplicationUpdater
+{
+    public interface IApplicationUpdater
+    {
+        bool IsUpdateAvailable();
+
+        void Update();
+    }
+}

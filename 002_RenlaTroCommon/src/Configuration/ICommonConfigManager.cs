@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.Configuration
+{
+    public interface ICommonConfigManager
+    {
+        string ApplicationName { get; }
+    }
+}

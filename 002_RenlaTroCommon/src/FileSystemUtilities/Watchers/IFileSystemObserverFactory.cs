@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.FileSystemUtilities.Watchers
+{
+    public interface IFileSystemObserverFactory
+    {
+        IFileSystemObserver Create();
+    }
+}

@@ -1,0 +1,9 @@
+namespace RenlaTro.Common.FileUtilities
+{
+    public interface IMd5Cryptographer
+    {
+        string ComputeStringHash(string value);
+
+        string ComputeFileHash(string filePath);
+    }
+}

@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.FileUtilities
+{
+    public interface IMediaMetaDataReader
+    {
+        MediaMetaData ReadMetaData(string filePath);
+    }
+}

@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.MessageBoxes
+{
+    public interface IMessageBoxManager
+    {
+        bool AskYesNo(string message, string caption);
+    }
+}

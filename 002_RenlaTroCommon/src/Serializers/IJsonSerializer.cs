@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.Serializers
+{
+    public interface IJsonSerializer
+    {
+        T JsonDeserialize<T>(string json);
+    }
+}

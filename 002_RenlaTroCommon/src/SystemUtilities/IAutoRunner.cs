@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.SystemUtilities
+{
+    public interface IAutoRunner
+    {
+        void ConfigureAutoRun(bool isAutoRun);
+    }
+}

@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.SystemUtilities
+{
+    public interface IDeviceIdentifier
+    {
+        string Identify();
+    }
+}

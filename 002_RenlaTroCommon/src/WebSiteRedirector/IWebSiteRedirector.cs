@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.WebSiteRedirector
+{
+    public interface IWebSiteRedirector
+    {
+        void Redirect(string url, string arguments = null);
+    }
+}

@@ -1,0 +1,7 @@
+namespace RenlaTro.Common.WindowsManager
+{
+    public interface IWindowsManager
+    {
+        void HideWindow(string windowName);
+    }
+}
