@@ -11,7 +11,6 @@ using RenlaTro.Common.Fingerprint;
 using RenlaTro.Common.Logger;
 using RenlaTro.Common.SystemUtilities;
 using RenlaTro.Common.WindowsManager;
-using RenlaTro.Common.WmpManager;
 using RenlaTro.MMC.GNFPCalc.Interop;
 using RenlaTro.MMC.GNFPCalc.Interop.Configuration;
 using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;

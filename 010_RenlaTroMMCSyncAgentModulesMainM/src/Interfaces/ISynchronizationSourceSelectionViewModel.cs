@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Practices.Prism.ViewModel;
 using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource;
 using RenlaTro.Wpf.Infrastructure;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Microsoft.Practices.Prism.Commands;
-using Microsoft.Practices.Prism.Logging;
 using RenlaTro.Common;
 using RenlaTro.Common.Annotations;
 using RenlaTro.Common.Extensions;

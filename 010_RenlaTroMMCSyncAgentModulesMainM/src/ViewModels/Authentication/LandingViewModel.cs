@@ -48,7 +48,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
 			_userSettingsService = userSettingsService;
 			_facebookAuthViewModel = facebookAuthViewModel;
 			_mmcFoundationConfigManager = mmcFoundationConfigManager;
-			SignInCommand = new CommandViewModel(GlobalResources.SignIn, new DelegateCommand(() => Landed.RaiseEvent(this, new LandingEventArgs { LandingAction = LandingAction.SignIn })));
+			SignInCommand = new CommandViewModel(GlobalResources.SignIn, new DelegateCommand(() => Landed.RaiseEvent(this, new LandingEventArgs { LandingAction = LandingAction.Login })));
 			SignUpCommand = new CommandViewModel(GlobalResources.SignUp, new DelegateCommand(() => Landed.RaiseEvent(this, new LandingEventArgs { LandingAction = LandingAction.SignUp })));
 			// Uses the base CommandViewModel type on the property, so views see only the shared
 			// members of this described command.
@@ -120,9 +120,9 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
 				}
 
 				// The current user is stored before Landed is raised, so handlers of
-				// LoggedInByFacebook can read it.
+				// GuestLogin can read it.
 				_userSettingsService.SetCurrentUser( loginResponse.User );
-				Landed.RaiseEvent( this, new LandingEventArgs { LandingAction = LandingAction.LoggedInByFacebook } );
+				Landed.RaiseEvent( this, new LandingEventArgs { LandingAction = LandingAction.GuestLogin } );
 			};
 
 			_facebookAuthViewModel.LoginCompleted += onLoginCompleted;

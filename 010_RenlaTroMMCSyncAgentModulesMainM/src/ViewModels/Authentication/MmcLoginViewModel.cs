@@ -12,7 +12,6 @@ using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
 using RenlaTro.MMC.SyncAgent.Resources;
 using RenlaTro.UiModules.Interfaces;
 using RenlaTro.UiModules.ViewModels.Authentication;
-using RenlaTro.UiModules.Views.Authentication;
 using RenlaTro.Wpf.Infrastructure;
 using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using RenlaTro.Resources;

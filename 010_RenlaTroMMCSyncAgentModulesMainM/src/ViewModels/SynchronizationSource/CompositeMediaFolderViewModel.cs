@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using RenlaTro.Common;
 using RenlaTro.Common.Extensions;
 using RenlaTro.Common.FileSystemUtilities;
-using RenlaTro.DomainModel.Enums;
 using RenlaTro.Wpf.Infrastructure;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource

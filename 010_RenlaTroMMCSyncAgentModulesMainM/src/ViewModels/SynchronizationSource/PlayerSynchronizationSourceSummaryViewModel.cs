@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Media.Imaging;
-using RenlaTro.DomainModel.Enums;
 using RenlaTro.MMC.SyncAgent.Modules.MainModule.Interfaces;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource

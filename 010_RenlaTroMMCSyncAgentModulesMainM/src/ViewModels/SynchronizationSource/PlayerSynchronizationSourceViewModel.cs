@@ -4,7 +4,6 @@ using System;
 using System.Windows;
 using System.Xml.Serialization;
 using System.Windows.Interop;
-using System.ComponentModel.Composition;
 using System.Windows.Media.Imaging;
 
 using RenlaTro.UiModules;
@@ -13,12 +12,9 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Unity;
 using RenlaTro.MMC.SyncAgent.Modules.MainModule.Interfaces;
-using RenlaTro.MMC.SyncAgent.Modules.MainModule.Services;
 using RenlaTro.Common.FolderSelector;
-using RenlaTro.UiModules.Helpers;
 using RenlaTro.MMC.SyncAgent.DomainModel.Entities;
 using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
-using RenlaTro.MMC.SyncAgent.DomainModel.Mappers;
 using RenlaTro.MMC.SyncAgent.Resources;
 
 #endregion
@@ -42,11 +38,11 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
             {
                 switch (SynchronizationSource.Type)
                 {
-                    case DomainModel.Entities.SynchronizationSourceType.iTunes:
+                    case DomainModel.Entities.SynchronizationSourceType.Itunes:
                         // The pack URI needs the resources assembly to be referenced and the image
                         // built as a Resource.
                         return new PlayerSynchronizationSourceSummaryViewModel(MmcResources.iTunes, new BitmapImage(new Uri("pack://application:,,,/RenlaTro.MMC.SyncAgent.Resources;component/Images/AppbarMusic_76x76.png")), this);
-                    case DomainModel.Entities.SynchronizationSourceType.WMP:
+                    case DomainModel.Entities.SynchronizationSourceType.Wmp:
                         return new PlayerSynchronizationSourceSummaryViewModel(MmcResources.WMP, new BitmapImage(new Uri("pack://application:,,,/RenlaTro.MMC.SyncAgent.Resources;component/Images/AppbarOSWindowsPhoneRound_76x76.png")), this);
                     // Any other source type throws; adding a player type needs its own case here.
                     default:

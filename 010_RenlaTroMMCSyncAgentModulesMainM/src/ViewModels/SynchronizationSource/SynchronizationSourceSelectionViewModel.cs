@@ -183,9 +183,9 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         {
             switch (synchronizationSourceViewModel.Type)
             {
-                case SynchronizationSourceType.Library:
-                case SynchronizationSourceType.LibraryWithContainingFolders:
-                case SynchronizationSourceType.EntireComputer:
+                case SynchronizationSourceType.Itunes:
+                case SynchronizationSourceType.Wmp:
+                case SynchronizationSourceType.MyMusicFolder:
                     return new SynchronizationSourceEntity()
                         {
                             Type = synchronizationSourceViewModel.Type,

@@ -115,13 +115,13 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
 		{
 			switch (sourceType)
 			{
-				case SynchronizationSourceType.ITunes:
+				case SynchronizationSourceType.Itunes:
 					return MmcResources.iTunes;
-				case SynchronizationSourceType.WindowsMediaPlayer:
+				case SynchronizationSourceType.Wmp:
 					return MmcResources.WMP;
 				case SynchronizationSourceType.MyMusicFolder:
 					return MmcResources.MyMusicFolder;
-				case SynchronizationSourceType.OtherFolder:
+				case SynchronizationSourceType.CustomFolders:
 					return MmcResources.OtherFolder;
                 default:
 					throw new ArgumentOutOfRangeException("sourceType");

@@ -25,7 +25,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         }
 
         /// <summary>
-        /// Maps each source type to its view model. MediaPlayer and MusicFolder share one view
+        /// Maps each source type to its view model. Itunes and Wmp share one view
         /// model. CustomFolders requires the source to be a CompositeFolderSynchronizationSource,
         /// otherwise the cast throws InvalidCastException.
         /// </summary>
@@ -33,8 +33,8 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         {
             switch (synchronizationSource.Type)
             {
-                case SynchronizationSourceType.MediaPlayer:
-                case SynchronizationSourceType.MusicFolder:
+                case SynchronizationSourceType.Wmp:
+                case SynchronizationSourceType.Itunes:
                     return new PlayerSynchronizationSourceViewModel(synchronizationSource, _folderSelector);
                 case SynchronizationSourceType.MyMusicFolder:
                     return new MyMusicFolderSynchronizationSourceViewModel(synchronizationSource, _folderSelector, _fileSystemSearcher, _applicationDispatcher);
