@@ -7,11 +7,11 @@ namespace RenlaTro.Common
         public const string WildcardSeperator = "|";
 
         /// <summary>
-        /// Example: "*.mp3" becomes "^.*\.mp3$". Escaped "|" is restored as regex alternation.
+        /// Example: "*.mp3|*.wav" becomes "^(?:.*\.mp3|.*\.wav)$". Escaped "|" is restored as regex alternation.
         /// </summary>
         public static string WildcardToRegexPattern(string wildcardPattern)
         {
-            return string.Format("^{0}$", Regex.Escape(wildcardPattern).Replace("\\*", ".*").Replace("\\?", ".").Replace("\\" + WildcardSeperator, WildcardSeperator));
+            return string.Format("^(?:{0})$", Regex.Escape(wildcardPattern).Replace("\\*", ".*").Replace("\\?", ".").Replace("\\" + WildcardSeperator, WildcardSeperator));
         }
     }
 }

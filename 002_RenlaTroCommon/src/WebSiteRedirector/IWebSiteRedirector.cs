@@ -2,6 +2,9 @@ namespace RenlaTro.Common.WebSiteRedirector
 {
     public interface IWebSiteRedirector
     {
-        void Redirect(string url, string arguments = null);
+        /// <summary>
+        /// Opens the address in the given browser, or in the default browser when none is given.
+        /// </summary>
+        void Redirect(string url, string browserPath = null);
     }
 }
