@@ -6,7 +6,6 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
     using System.Resources;
 
     [GeneratedCode("EntityFramework.Migrations", "6.1.0-30225")]
-    [RenlaTro.Common.Annotations.UsedImplicitly]
     public sealed partial class AddIsIgnoredToMediaFiles : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(AddIsIgnoredToMediaFiles));

@@ -6,7 +6,6 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
     using System.Resources;
 
     [GeneratedCode("EntityFramework.Migrations", "6.0.0-0")]
-    [RenlaTro.Common.Annotations.UsedImplicitly]
     public sealed partial class AddIsSyncedToMediaFiles : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(AddIsSyncedToMediaFiles));
