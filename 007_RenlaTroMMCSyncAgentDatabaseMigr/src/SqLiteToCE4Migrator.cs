@@ -193,11 +193,11 @@ namespace RenlaTro.MMC.SyncAgent.DatabaseMigration.SQLiteToCE4Migration
                 case SqLiteSyncSourceType.WMP:
                     return new SynchronizationSourceEntity { Type = SynchronizationSourceType.Wmp, DownloadFolderPath = folderPath };
                 case SqLiteSyncSourceType.Music:
-                    return new SynchronizationSourceEntity { Type = SynchronizationSourceType.Music, DownloadFolderPath = folderPath };
+                    return new SynchronizationSourceEntity { Type = SynchronizationSourceType.MyMusicFolder, DownloadFolderPath = folderPath };
                 case SqLiteSyncSourceType.Folder:
                     return new CustomFoldersSynchronizationSourceEntity
                     {
-                        Type = SynchronizationSourceType.Folder,
+                        Type = SynchronizationSourceType.CustomFolders,
                         DownloadFolderPath = folderPath,
                         SynchronizationFolders = new List<SynchronizationFolder>
                         {

@@ -109,6 +109,9 @@ namespace RenlaTro.MMC.SyncAgent.Repositories
             // setup the name of the synchronization source entity's type column
             modelBuilder.Entity<SynchronizationSourceEntity>().Property(p => p.TypeInt).HasColumnName("Type");
 
+            // the type is stored only through TypeInt
+            modelBuilder.Entity<SynchronizationSourceEntity>().Ignore(p => p.Type);
+
             // setup the usersources' primary key
             modelBuilder.Entity<SynchronizationSourceEntity>().HasKey(s => s.UserId);
 
@@ -117,6 +120,9 @@ namespace RenlaTro.MMC.SyncAgent.Repositories
 
             // set the correct column for media files
             modelBuilder.Entity<MediaFile>().Property(p => p.FingerprintProviderInt).HasColumnName("Provider");
+
+            // the provider is stored only through FingerprintProviderInt
+            modelBuilder.Entity<MediaFile>().Ignore(p => p.FingerprintProvider);
 
             // set the composite primary key for UserMediaFile
             modelBuilder.Entity<UserMediaFile>().HasKey(umf => new { umf.UserId, umf.MediaFileId });

@@ -38,10 +38,10 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                 "dbo.SynchronizationSources",
                 c => new
                     {
+                        UserId = c.Int(nullable: false),
                         Type = c.Int(nullable: false),
-                        Status = c.Int(nullable: false),
-                        BusinessData = c.String(maxLength: 4000),
-                        UserId = c.String(nullable: false, maxLength: 128),
+                        DownloadFolderPath = c.String(maxLength: 4000),
+                        Discriminator = c.String(nullable: false, maxLength: 128),
                     })
                 .PrimaryKey(t => t.UserId)
                 .ForeignKey("dbo.User", t => t.UserId)
@@ -52,7 +52,7 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                 c => new
                     {
                         Id = c.Int(nullable: false, identity: true),
-                        Name = c.String(maxLength: 4000),
+                        Path = c.String(maxLength: 4000),
                         CustomFoldersSynchronizationSourceEntityUserId = c.Int(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
@@ -65,8 +65,8 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                     {
                         UserId = c.Int(nullable: false),
                         MediaFileId = c.Int(nullable: false),
-                        Status = c.Int(nullable: false),
-                        IsSetForSync = c.Boolean(nullable: false),
+                        TmusicId = c.Int(nullable: false),
+                        Deleted = c.Boolean(nullable: false),
                     })
                 .PrimaryKey(t => new { t.UserId, t.MediaFileId })
                 .ForeignKey("dbo.User", t => t.UserId, cascadeDelete: true)
@@ -79,14 +79,14 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                 c => new
                     {
                         Id = c.Int(nullable: false, identity: true),
-                        MediaFileUID = c.String(maxLength: 4000),
-                        Random = c.Single(nullable: false),
-                        DbStatus = c.Int(nullable: false),
-                        ObjectUID = c.String(maxLength: 4000),
-                        DisplayName = c.String(maxLength: 4000),
-                        FileExtension = c.String(maxLength: 4000),
-                        FileName = c.String(maxLength: 4000),
-                        AudioGenre = c.String(maxLength: 4000),
+                        FingerprintId = c.String(maxLength: 4000),
+                        FingerprintScore = c.Single(nullable: false),
+                        Provider = c.Int(nullable: false),
+                        Name = c.String(maxLength: 4000),
+                        Artist = c.String(maxLength: 4000),
+                        Album = c.String(maxLength: 4000),
+                        Path = c.String(maxLength: 4000),
+                        CheckSum = c.String(maxLength: 4000),
                     })
                 .PrimaryKey(t => t.Id);
             
@@ -95,8 +95,8 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                 c => new
                     {
                         Id = c.Int(nullable: false, identity: true),
-                        MediaPlaylistUID = c.String(maxLength: 4000),
-                        Description = c.String(maxLength: 4000),
+                        PlayerPlaylistId = c.String(maxLength: 4000),
+                        Name = c.String(maxLength: 4000),
                     })
                 .PrimaryKey(t => t.Id);
             
@@ -106,8 +106,8 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                     {
                         UserId = c.Int(nullable: false),
                         MediaPlaylistId = c.Int(nullable: false),
-                        Status = c.Int(nullable: false),
-                        IsSetForSync = c.Boolean(nullable: false),
+                        TmusicId = c.Int(nullable: false),
+                        Deleted = c.Boolean(nullable: false),
                     })
                 .PrimaryKey(t => new { t.UserId, t.MediaPlaylistId })
                 .ForeignKey("dbo.User", t => t.UserId, cascadeDelete: true)
@@ -120,21 +120,21 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Migrations
                 c => new
                     {
                         Id = c.Int(nullable: false, identity: true),
-                        DisplayName = c.String(maxLength: 4000),
-                        IsEnabled = c.Boolean(nullable: false),
-                        IsFirstTimeLogin = c.Boolean(nullable: false),
-                        IsLockedOut = c.Boolean(nullable: false),
-                        IsOnline = c.Boolean(nullable: false),
-                        IsPrivilegedUser = c.Boolean(nullable: false),
-                        LongId = c.Long(nullable: false),
-                        Name = c.String(maxLength: 4000),
-                        PersonalSubscription = c.String(maxLength: 4000),
-                        Photo = c.String(maxLength: 4000),
-                        RegisterDate = c.DateTime(nullable: false),
-                        AccountSocialNetworkUserName = c.String(maxLength: 4000),
-                        AccountType = c.String(maxLength: 4000),
-                        IsAllFoldersSelected = c.Boolean(),
-                        AccessToken = c.String(nullable: false, maxLength: 128),
+                        Email = c.String(maxLength: 4000),
+                        LastLoginDate = c.DateTime(nullable: false),
+                        FirstName = c.String(maxLength: 4000),
+                        Surname = c.String(maxLength: 4000),
+                        FingerprintHandle = c.String(maxLength: 4000),
+                        AppSettingsSet_IsAppAutoSync = c.Boolean(nullable: false),
+                        AppSettingsSet_ArePlaylistsSynchronized = c.Boolean(),
+                        AppSettingsSet_IsAppAutoStart = c.Boolean(nullable: false),
+                        AppSettingsSet_IsSetupCompleted = c.Boolean(nullable: false),
+                        AppSettingsSet_ShouldShowNotifications = c.Boolean(nullable: false),
+                        AppSettingsSet_LastSyncTimeStamp = c.Long(nullable: false),
+                        AccessToken = c.String(maxLength: 4000),
+                        Password = c.String(maxLength: 4000),
+                        IsHashedPassword = c.Boolean(),
+                        Discriminator = c.String(nullable: false, maxLength: 128),
                     })
                 .PrimaryKey(t => t.Id);
             
