@@ -1,5 +1,32 @@
 namespace RenlaTro.MMC.WebServices.UserContentProxy {
     public partial class UserContentServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        private updateUserMediaInPlaylistCompletedEventHandler o;
+        private updateMediaLastPlayedDateCompletedEventHandler p;
+        private getRecommendedCollectionTracksCompletedEventHandler q;
+        private getConcertsCompletedEventHandler r;
+        private getUserMediaStatisticsCompletedEventHandler s;
+        private getUserStorageStatisticsCompletedEventHandler t;
+        private deleteUserMediasCompletedEventHandler u;
+        private storeUserMediaInCloudCompletedEventHandler v;
+        private updateUserContentSyncStatusCompletedEventHandler w;
+        private getRecommendedAlbumsCompletedEventHandler x;
+        private listUserArtistsCompletedEventHandler y;
+        private listUserAlbumsCompletedEventHandler z;
+        private mobileUpdateSyncStatusCompletedEventHandler aa;
+        private mobileUpdateMediaPlayedCompletedEventHandler ab;
+        private getUserMediaToPlayCompletedEventHandler ac;
+        private purchaseContentCompletedEventHandler ad;
+        private getUserDynamicPlaylistMediasCompletedEventHandler ae;
+        private clearQueueCompletedEventHandler af;
+        private listUserSongsCompletedEventHandler ag;
+        private createUserMediaFromCatalogByChecksumOrFingerprintCompletedEventHandler ah;
+        private insertItemsToPlaylistCompletedEventHandler ai;
+        private copyPlaylistCompletedEventHandler aj;
+        private listUserDynamicPlaylistsCompletedEventHandler ak;
+        private getUserPlaylistMediasCompletedEventHandler al;
+        private getUserWeatherCompletedEventHandler am;
+        private getFirstUploadedRingtoneFileReferenceCompletedEventHandler an;
         /// <remarks/>
         public event updateUserMediaInPlaylistCompletedEventHandler updateUserMediaInPlaylistCompleted {
             // Because this event has explicit accessors, the compiler generates no backing field

@@ -5,15 +5,6 @@ using System.ComponentModel;
 using System.Web.Services.Protocols;
 
 namespace RenlaTro.MMC.WebServices.UserContentProxy {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    [WebServiceBindingAttribute(Name="UserContentServicePortBinding", Namespace="http://services.tmusic.renlatro.com/")]
-    [XmlIncludeAttribute(typeof(userContent))]
-    [XmlIncludeAttribute(typeof(basePagingOut))]
-    [XmlIncludeAttribute(typeof(genericUser))]
-    [XmlIncludeAttribute(typeof(genericEntityNotificationBO))]
-    [XmlIncludeAttribute(typeof(coordinates))]
     public partial class UserContentServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

@@ -79,5 +79,57 @@ namespace RenlaTro.MMC.WebServices.UserContentProxy {
         
         /// <remarks/>
         public event appendUserAlbumToQueueCompletedEventHandler appendUserAlbumToQueueCompleted;
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public syncResponseTO sync([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] syncRequestTO syncRequest) {
+            object[] results = this.Invoke("sync", new object[] {
+                        syncRequest});
+            return ((syncResponseTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public purchaseResponse createUserMediaFromCatalogByChecksumOrFingerprint([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string checksum, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string fingerprintId, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] float score, [System.Xml.Serialization.XmlIgnoreAttribute()] [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool scoreSpecified, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] fingerprintProvider provider, [System.Xml.Serialization.XmlIgnoreAttribute()] [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool providerSpecified, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] graceNoteTrackInfo graceNoteTrackInfo) {
+            object[] results = this.Invoke("createUserMediaFromCatalogByChecksumOrFingerprint", new object[] {
+                        checksum,
+                        fingerprintId,
+                        score,
+                        scoreSpecified,
+                        provider,
+                        providerSpecified,
+                        graceNoteTrackInfo});
+            return ((purchaseResponse)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public userPlaylistResponse listUserPlaylists() {
+            object[] results = this.Invoke("listUserPlaylists", new object[0]);
+            return ((userPlaylistResponse)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int createUserPlaylist([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string name, [System.Xml.Serialization.XmlElementAttribute("items", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)] System.Nullable<int>[] items) {
+            object[] results = this.Invoke("createUserPlaylist", new object[] {
+                        name,
+                        items});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool appendUserMediasToPlaylist([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] int playlistId, [System.Xml.Serialization.XmlElementAttribute("userMediaIds", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)] System.Nullable<int>[] userMediaIds) {
+            object[] results = this.Invoke("appendUserMediasToPlaylist", new object[] {
+                        playlistId,
+                        userMediaIds});
+            return ((bool)(results[0]));
+        }
     }
 }

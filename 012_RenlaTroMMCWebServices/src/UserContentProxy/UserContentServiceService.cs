@@ -277,5 +277,18 @@ namespace RenlaTro.MMC.WebServices.UserContentProxy {
         public event searchUserArtistsByNameCompletedEventHandler searchUserArtistsByNameCompleted;
         
         public event searchUserAlbumsByNameCompletedEventHandler searchUserAlbumsByNameCompleted;
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
     }
 }

@@ -6,6 +6,33 @@ using System.Web.Services.Protocols;
 namespace RenlaTro.MMC.WebServices.UserProxy {
     public partial class UserServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
+        private loginDesktopCompletedEventHandler dv;
+        private getUserDetailsCompletedEventHandler dw;
+        private updateGracenoteUserCompletedEventHandler dx;
+        private purchaseOfferByProviderCompletedEventHandler dy;
+        private verifyPromotionCodeCompletedEventHandler dz;
+        private setUserSelectedLanguageCompletedEventHandler ea;
+        private getUserGeoIpInfoCompletedEventHandler eb;
+        private getGeoIpInfoCompletedEventHandler ec;
+        private cancelPaypalRefTransCompletedEventHandler ed;
+        private cancelOfferSubscriptionCompletedEventHandler ee;
+        private sendApplicationToUserCompletedEventHandler ef;
+        private revokeFacebookAuthorizationCompletedEventHandler eg;
+        private forgotPasswordCompletedEventHandler eh;
+        private isUserLoggedIntoDesktopCompletedEventHandler ei;
+        private getABDecisionCompletedEventHandler ej;
+        private fenlerixSendActivationCodeFromWebCompletedEventHandler ek;
+        private fenlerixSendActivationCodeFromMobileCompletedEventHandler el;
+        private fenlerixUnsubscribeUserCompletedEventHandler em;
+        private getNumberOfTimesGettingStartedShownCompletedEventHandler en;
+        private toggleShowGettingStartedCompletedEventHandler eo;
+        private backOfficeLoginCompletedEventHandler ep;
+        private getSystemMessageCompletedEventHandler eq;
+        private listExternalServicesWithSessionCompletedEventHandler er;
+        private syncWithExternalServicesCompletedEventHandler es;
+        private setFirstTimeSplashScreenUserSettingCompletedEventHandler et;
+        private widgetLoginCompletedEventHandler eu;
+
         /// <summary>
         /// Every event in this class keeps its handler list in its own field and updates it with a
         /// compare-and-swap loop instead of a lock. Subscribing or unsubscribing therefore never

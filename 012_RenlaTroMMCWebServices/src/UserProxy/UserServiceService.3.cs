@@ -7,6 +7,33 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
     
     
     public partial class UserServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        private checkTvKeyValidityCompletedEventHandler ev;
+        private activateTVCompletedEventHandler ew;
+        private getDevicesCompletedEventHandler ex;
+        private deauthorizeDeviceCompletedEventHandler ey;
+        private updateDeviceServiceStatusCompletedEventHandler ez;
+        private updateAccountSettingsCompletedEventHandler fa;
+        private changePasswordForFacebookUserCompletedEventHandler fb;
+        private usePromotionCodeCompletedEventHandler fc;
+        private getShortenedInviteFriendUrlCompletedEventHandler fd;
+        private getUserTransactionDetailsCompletedEventHandler fe;
+        private completeAnonymousUserRegistrationCompletedEventHandler ff;
+        private sendMobileAppAndRingtoneToAnonymousUserCompletedEventHandler fg;
+        private sendMobileAppToAnonymousUserCompletedEventHandler fh;
+        private saveMsisdnToAnonymousUserCompletedEventHandler fi;
+        private anonymousLoginCompletedEventHandler fj;
+        private registerAndLoginAnonymousUserCompletedEventHandler fk;
+        private unregisterUserCompletedEventHandler fl;
+        private registerWithErrorCodesCompletedEventHandler fm;
+        private registerMobileCompletedEventHandler fn;
+        private loginThroughFacebookWithConduitCompletedEventHandler fo;
+        private loginThroughFacebookCompletedEventHandler fp;
+        private loginThroughFacebookMobileCompletedEventHandler fq;
+        private loginThroughFacebookWithTVCompletedEventHandler fr;
+        private loginDesktopThroughFacebookCompletedEventHandler fs;
+        private sendInvitationMailCompletedEventHandler ft;
+        private saveUserSettingsCompletedEventHandler fu;
         
         /// <summary>
         /// Adds value to a delegate field without taking a lock. T must be a delegate type, because

@@ -531,5 +531,100 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
             // Forwards with a null userState to the overload that also takes a userState.
             this.loginDesktopThroughFacebookAsync(accessToken, referrer, inviteFriendKey, deviceId, null);
         }
+        
+        /// <remarks/>
+        public void loginDesktopThroughFacebookAsync(string accessToken, string referrer, string inviteFriendKey, string deviceId, object userState) {
+            if ((this.loginDesktopThroughFacebookOperationCompleted == null)) {
+                this.loginDesktopThroughFacebookOperationCompleted = new System.Threading.SendOrPostCallback(this.OnloginDesktopThroughFacebookOperationCompleted);
+            }
+            this.InvokeAsync("loginDesktopThroughFacebook", new object[] {
+                        accessToken,
+                        referrer,
+                        inviteFriendKey,
+                        deviceId}, this.loginDesktopThroughFacebookOperationCompleted, userState);
+        }
+        
+        private void OnloginDesktopThroughFacebookOperationCompleted(object arg) {
+            if ((this.fs != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.fs(this, new loginDesktopThroughFacebookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public loginResponseTO loginDesktop([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string username, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string password, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string hashedPassword, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string appId, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string deviceId, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string signature) {
+            object[] results = this.Invoke("loginDesktop", new object[] {
+                        username,
+                        password,
+                        hashedPassword,
+                        appId,
+                        deviceId,
+                        signature});
+            return ((loginResponseTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public loginResponseTO getUserDetails([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] loginSource loginSource, [System.Xml.Serialization.XmlIgnoreAttribute()] [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool loginSourceSpecified) {
+            object[] results = this.Invoke("getUserDetails", new object[] {
+                        loginSource,
+                        loginSourceSpecified});
+            return ((loginResponseTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public generalResponse getUserKey() {
+            object[] results = this.Invoke("getUserKey", new object[0]);
+            return ((generalResponse)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string getToken() {
+            object[] results = this.Invoke("getToken", new object[0]);
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void updateDeviceServiceStatus([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] deviceStatusType status, [System.Xml.Serialization.XmlIgnoreAttribute()] [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool statusSpecified, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] int tracksFound, [System.Xml.Serialization.XmlIgnoreAttribute()] [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool tracksFoundSpecified) {
+            this.Invoke("updateDeviceServiceStatus", new object[] {
+                        status,
+                        statusSpecified,
+                        tracksFound,
+                        tracksFoundSpecified});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://services.tmusic.renlatro.com/", ResponseNamespace="http://services.tmusic.renlatro.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void logout() {
+            this.Invoke("logout", new object[0]);
+        }
+        
+        /// <remarks/>
+        public void logoutAsync() {
+            this.logoutAsync(null);
+        }
+        
+        /// <remarks/>
+        public void logoutAsync(object userState) {
+            if ((this.logoutOperationCompleted == null)) {
+                this.logoutOperationCompleted = new System.Threading.SendOrPostCallback(this.OnlogoutOperationCompleted);
+            }
+            this.InvokeAsync("logout", new object[0], this.logoutOperationCompleted, userState);
+        }
+        
+        private void OnlogoutOperationCompleted(object arg) {
+            if ((this.logoutCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.logoutCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }
