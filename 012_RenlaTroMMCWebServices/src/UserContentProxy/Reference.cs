@@ -1244,6 +1244,12 @@ namespace RenlaTro.MMC.WebServices.UserContentProxy {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.tmusic.renlatro.com/")]
     public enum mediaType {
+        
+        SONG,
+        
+        VIDEO,
+        
+        RINGTONE,
     }
     
     /// <remarks/>
