@@ -3,8 +3,8 @@ namespace RenlaTro.MMC.SyncAgent.Tests.WebServices
     using System;
     using System.IO;
     using System.Linq;
-    using System.Security.Cryptography;
     using RenlaTro.Common;
+    using RenlaTro.Common.FileUtilities;
     using RenlaTro.MMC.WebServices.UserContentProxy;
     using Xunit;
 
@@ -26,7 +26,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.WebServices
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mp3");
             var bytes = Guid.NewGuid().ToByteArray().Concat(new byte[] { 13, 10, 45, 45 }).ToArray();
             File.WriteAllBytes(path, bytes);
-            var checksum = string.Concat(MD5.Create().ComputeHash(bytes).Select(b => b.ToString("x2")));
+            var checksum = new Md5Cryptographer().ComputeFileHash(path);
             var trackInfo = new graceNoteTrackInfo { trackName = "Song", albumName = "Album", artistName = "Artist" };
 
             try
