@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using Hardcodet.Wpf.TaskbarNotification;
 using RenlaTro.Common.Extensions;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.Views
@@ -20,14 +21,14 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.Views
         }
 
         /// <summary>
-        /// Raised once the balloon has left the screen, by timeout or by CloseCommand.
+        /// Raised as the tray icon closes the balloon, by timeout or by CloseCommand.
         /// </summary>
         public event EventHandler BalloonClosed;
 
         public FancyBalloon()
         {
             InitializeComponent();
-            Unloaded += (sender, e) => BalloonClosed.RaiseEvent(this);
+            TaskbarIcon.AddBalloonClosingHandler(this, (sender, e) => BalloonClosed.RaiseEvent(this));
         }
     }
 }
