@@ -1,0 +1,78 @@
+namespace RenlaTro.MMC.SyncAgent.Tests.Players
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Threading;
+    using RenlaTro.Common.Logger;
+    using RenlaTro.Common.Serializers;
+    using RenlaTro.MMC.GNFPCalc.Interop;
+    using RenlaTro.MMC.GNFPCalc.Interop.Configuration;
+    using Xunit;
+
+    /// <summary>Runs the fingerprinter through the stand-in tool that the build puts beside the tests.</summary>
+    public class GraceNoteFingerprinterTests
+    {
+        private readonly GraceNoteFingerprinter _fingerprinter =
+            new GraceNoteFingerprinter(new JsonSerializer(), new GnfpCalcConfigManager(), new NLogLogger());
+
+        private readonly string _folder = TestAudio.NewFolder();
+
+        public GraceNoteFingerprinterTests()
+        {
+            // The tool is found relative to the working directory, which for the program is its own folder.
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(GraceNoteFingerprinter).Assembly.CodeBase).LocalPath));
+        }
+
+        [Fact]
+        public void TwoFilesGiveTheirTracksWithIds()
+        {
+            var first = TestAudio.Write(_folder, "first song.wav", 1, "First", "Artist", "Album");
+            var second = TestAudio.Write(_folder, "second.wav", 2, "Second", "Artist", "Album");
+
+            var response = _fingerprinter.Fingerprint("handle", new[] { first, second }, CancellationToken.None);
+
+            Assert.True(response.IsSuccessful);
+            Assert.Equal(new[] { first, second }, response.Tracks.Select(t => t.Path));
+            var ids = response.Tracks.Select(t => t.TrackInfos.Single().TrackId).ToList();
+            Assert.DoesNotContain(GraceNoteFingerprinter.UnFingerprintableToken, ids);
+            Assert.NotEqual(ids[0], ids[1]);
+        }
+
+        [Fact]
+        public void MissingFileComesBackWithTheUnfingerprintableToken()
+        {
+            var present = TestAudio.Write(_folder, "present.wav", 3, "Present", "Artist", "Album");
+            var missing = Path.Combine(_folder, "missing.wav");
+
+            var response = _fingerprinter.Fingerprint("handle", new[] { missing, present }, CancellationToken.None);
+
+            Assert.True(response.IsSuccessful);
+            Assert.Equal(new[] { present, missing }, response.Tracks.Select(t => t.Path));
+            Assert.NotEqual(GraceNoteFingerprinter.UnFingerprintableToken, response.Tracks[0].TrackInfos.Single().TrackId);
+            Assert.Equal(GraceNoteFingerprinter.UnFingerprintableToken, response.Tracks[1].TrackInfos.Single().TrackId);
+        }
+
+        [Fact]
+        public void HandleChangesWhenTheToolGivesANewOne()
+        {
+            var file = TestAudio.Write(_folder, "song.wav", 4, "Song", "Artist", "Album");
+
+            var first = _fingerprinter.Fingerprint(null, new[] { file }, CancellationToken.None);
+            var second = _fingerprinter.Fingerprint(first.NewFingerprintHandle, new[] { file }, CancellationToken.None);
+
+            Assert.True(first.ShouldChangeFingerprintHandle);
+            Assert.False(string.IsNullOrEmpty(first.NewFingerprintHandle));
+            Assert.Equal(first.NewFingerprintHandle, second.NewFingerprintHandle);
+            Assert.Equal(first.Tracks.Single().TrackInfos.Single().TrackId, second.Tracks.Single().TrackInfos.Single().TrackId);
+        }
+
+        [Fact]
+        public void NoFilesGiveAnUnsuccessfulResponse()
+        {
+            var response = _fingerprinter.Fingerprint("handle", new string[0], CancellationToken.None);
+
+            Assert.False(response.IsSuccessful);
+        }
+    }
+}
