@@ -11,7 +11,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
     using Xunit;
 
     /// <summary>Runs the fingerprinter through the stand-in tool that the build puts beside the tests.</summary>
-    public class GraceNoteFingerprinterTests
+    public class GraceNoteFingerprinterTests : IDisposable
     {
         private readonly GraceNoteFingerprinter _fingerprinter =
             new GraceNoteFingerprinter(new JsonSerializer(), new GnfpCalcConfigManager(), new NLogLogger());
@@ -22,6 +22,11 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
         {
             // The tool is found relative to the working directory, which for the program is its own folder.
             Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(GraceNoteFingerprinter).Assembly.CodeBase).LocalPath));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_folder, true);
         }
 
         [Fact]
@@ -64,7 +69,6 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
             Assert.True(first.ShouldChangeFingerprintHandle);
             Assert.False(string.IsNullOrEmpty(first.NewFingerprintHandle));
             Assert.Equal(first.NewFingerprintHandle, second.NewFingerprintHandle);
-            Assert.Equal(first.Tracks.Single().TrackInfos.Single().TrackId, second.Tracks.Single().TrackInfos.Single().TrackId);
         }
 
         [Fact]

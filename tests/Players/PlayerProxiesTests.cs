@@ -1,14 +1,21 @@
 namespace RenlaTro.MMC.SyncAgent.Tests.Players
 {
+    using System;
+    using System.IO;
     using System.Linq;
     using iTunesLib;
     using RenlaTro.Common.WindowsManager;
     using RenlaTro.MMC.MediaPlayers;
     using Xunit;
 
-    public class PlayerProxiesTests
+    public class PlayerProxiesTests : IDisposable
     {
         private readonly string _folder = TestAudio.NewFolder();
+
+        public void Dispose()
+        {
+            Directory.Delete(_folder, true);
+        }
 
         [Fact]
         public void ItunesProxyReadsBackAnAddedFileAndPlaylist()
