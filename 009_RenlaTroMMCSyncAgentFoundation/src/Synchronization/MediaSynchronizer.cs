@@ -800,7 +800,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 				// update checksum
 				foundFile.CheckSum = string.IsNullOrEmpty(foundFile.CheckSum) ? track.CheckSum : foundFile.CheckSum;
 
-				foundFile.FingerprintProvider = FingerprintProvider.Unknown;
+				foundFile.FingerprintProvider = FingerprintProvider.Gracenote;
 				if (trackInfo != null)
 				{
 					foundFile.FingerprintId = trackInfo.TrackId;

@@ -144,8 +144,8 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
         }
 
         /// <summary>
-        /// Returns one source per type in a fixed order: cloud, automatic, my computer, custom
-        /// folders. Each one downloads into the user's My Music folder, and the custom-folders
+        /// Returns one source per type in a fixed order: iTunes, Windows Media Player, My Music
+        /// folder, custom folders. Each one downloads into the user's My Music folder, and the custom-folders
         /// entry starts with no folders.
         /// </summary>
         public IEnumerable<ISynchronizationSource> GetDefaultSynchronizationSourceCollection()
@@ -157,21 +157,21 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
                                                                     _synchronizationSourceFactory.Create(
                                                                         new SynchronizationSourceEntity
                                                                             {
-                                                                                Type = SynchronizationSourceType.RenlaTroCloud,
+                                                                                Type = SynchronizationSourceType.Itunes,
                                                                                 DownloadFolderPath = myMusicSpecialFolderPath
                                                                             }),
                                             
                                                                      _synchronizationSourceFactory.Create(
                                                                         new SynchronizationSourceEntity
                                                                             {
-                                                                                Type = SynchronizationSourceType.Automatic,
+                                                                                Type = SynchronizationSourceType.Wmp,
                                                                                 DownloadFolderPath = myMusicSpecialFolderPath
                                                                             
                                                                             }),
                                                                     _synchronizationSourceFactory.Create(
                                                                         new SynchronizationSourceEntity
                                                                             {
-                                                                                Type = SynchronizationSourceType.MyComputer,
+                                                                                Type = SynchronizationSourceType.MyMusicFolder,
                                                                                 DownloadFolderPath = myMusicSpecialFolderPath
                                                                             
                                                                             }),
@@ -208,9 +208,9 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
         {
             switch (synchronizationSource.Type)
             {
-                case SynchronizationSourceType.RenlaTroCloud:
-                case SynchronizationSourceType.Automatic:
-                case SynchronizationSourceType.MyComputer:
+                case SynchronizationSourceType.Itunes:
+                case SynchronizationSourceType.Wmp:
+                case SynchronizationSourceType.MyMusicFolder:
                     return new SynchronizationSourceEntity
                                       {
                                           Type = synchronizationSource.Type,

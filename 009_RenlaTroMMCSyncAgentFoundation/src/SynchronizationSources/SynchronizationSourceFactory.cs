@@ -58,9 +58,9 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources
             {
                 case SynchronizationSourceType.Itunes:
                     return new ItunesSynchronizationSource(synchronizationSource, _iTunesProxy, _registryEditor, _fileManager, _logger);
-                case SynchronizationSourceType.WindowsMediaPlayer:
+                case SynchronizationSourceType.Wmp:
                     return new WmpSynchronizationSource(synchronizationSource, _wmpProxy, _fileManager, _commonConfigManager, _logger);
-                case SynchronizationSourceType.Folder:
+                case SynchronizationSourceType.MyMusicFolder:
                     return new FolderSynchronizationSource(synchronizationSource, _fileSystemSearcher, _fileManager, _logger);
                 case SynchronizationSourceType.CustomFolders:
                     // A CustomFolders entity must really be a

@@ -173,8 +173,8 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.UserSettingsService
 			}
 			else if (oldSyncSource.Type != newSyncSource.Type)
 			{
-				if (oldSyncSource.Type == SynchronizationSourceType.ServiceToLocal ||
-				    newSyncSource.Type == SynchronizationSourceType.ServiceToLocal)
+				if (oldSyncSource.Type == SynchronizationSourceType.CustomFolders ||
+				    newSyncSource.Type == SynchronizationSourceType.CustomFolders)
 				{
 					_synchronizationSourcesRepository.Delete(oldSyncSource);
 					_unitOfWork.Save();
