@@ -15,7 +15,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/upload")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/upload")]
         public string UploadMediaUrl {
             get {
                 return ((string)(this["UploadMediaUrl"]));
@@ -24,7 +24,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/download")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/download")]
         public string DownloadMediaUrl {
             get {
                 return ((string)(this["DownloadMediaUrl"]));
@@ -33,7 +33,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080")]
         public string WebSiteUrl {
             get {
                 return ((string)(this["WebSiteUrl"]));
@@ -42,7 +42,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/help")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/help")]
         public string WebHelpUrl {
             get {
                 return ((string)(this["WebHelpUrl"]));
@@ -51,7 +51,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/forgotPassword")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/forgotPassword")]
         public string ForgotPasswordUrl {
             get {
                 return ((string)(this["ForgotPasswordUrl"]));
@@ -60,7 +60,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/terms")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/terms")]
         public string TermsAndConditionsUrl {
             get {
                 return ((string)(this["TermsAndConditionsUrl"]));
