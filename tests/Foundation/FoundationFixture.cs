@@ -114,7 +114,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
                 .RegisterType<IDeviceIdentifier, DeviceIdentifier>()
                 .RegisterType<IThreadManager, ThreadManager>()
                 .RegisterType<IFileManager, FileManager>()
-                .RegisterType<IAutoRunner, AutoRunner>()
+                .RegisterInstance<IAutoRunner>(new StartUpEntry())
                 .RegisterType<IMmcFoundationConfigManager, MmcFoundationConfigManager>()
                 .RegisterType<IGnfpCalcConfigManager, GnfpCalcConfigManager>()
                 .RegisterType<IFoundationConfigManager, FoundationConfigManager>()
@@ -222,6 +222,20 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
         public void Dispose()
         {
             _account.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Stands for the AutoRunner, which puts the running program (here the test runner, in an AppDomain
+    /// without an entry assembly) among the user's start-up programs: holds what it was last told.
+    /// </summary>
+    public class StartUpEntry : IAutoRunner
+    {
+        public bool? IsAutoRun { get; private set; }
+
+        public void ConfigureAutoRun(bool isAutoRun)
+        {
+            IsAutoRun = isAutoRun;
         }
     }
 

@@ -4,6 +4,8 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
 
     using Microsoft.Practices.Unity;
 
+    using RenlaTro.Common.SystemUtilities;
+
     using RenlaTro.MMC.SyncAgent.DomainModel.Entities;
     using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
     using RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources;
@@ -37,6 +39,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
             Assert.False(restarted.IsAppAutoSync);
             Assert.False(restarted.IsAppAutoStart);
             Assert.False(restarted.ShouldShowNotifications);
+            Assert.False(((StartUpEntry)program.Resolve<IAutoRunner>()).IsAutoRun);
         }
 
         [StoreFact]
