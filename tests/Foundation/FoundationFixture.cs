@@ -3,7 +3,6 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
     using System;
     using System.Configuration;
     using System.IO;
-    using System.Linq;
     using System.Net;
     using System.Threading;
 
