@@ -60,6 +60,9 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
                 .GetType("RenlaTro.MMC.SyncAgent.Foundation.Properties.Settings").GetProperty("Default").GetValue(null, null);
             settings["UploadMediaUrl"] = Server.UploadMediaUrl;
             settings["DownloadMediaUrl"] = Server.DownloadMediaUrl;
+
+            // The fingerprint tool is found relative to the working directory, which for the program is its own folder.
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         }
 
         public MmcServer.AccountServer Server
