@@ -145,6 +145,8 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
         public void Synchronize(IUnityContainer program)
         {
             var service = program.Resolve<ISynchronizationService>();
+            // A run raises Completed before its task has ended, and a start is ignored until then.
+            SpinWait.SpinUntil(() => !service.IsSynchronizingNow);
             using (var completed = new ManualResetEventSlim())
             {
                 EventHandler onCompleted = (sender, e) => completed.Set();

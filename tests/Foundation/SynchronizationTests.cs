@@ -89,15 +89,15 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
             var service = program.Resolve<ISynchronizationService>();
             service.SetSynchronizationSource(service.GetDefaultSynchronizationSourceCollection().Single(s => s.Type == SynchronizationSourceType.Wmp));
             _fixture.Synchronize(program);
-            var accountPlaylist = _fixture.AccountOf(user).updatedPlaylists.Single();
+            var accountPlaylist = _fixture.AccountOf(user).updatedPlaylists.Single(p => p.name == "Road");
 
             var iTunesSource = service.GetDefaultSynchronizationSourceCollection().Single(s => s.Type == SynchronizationSourceType.Itunes);
             iTunesSource.DownloadFolderPath = FoundationFixture.MusicFolder();
             service.SetSynchronizationSource(iTunesSource);
             _fixture.Synchronize(program);
 
-            Assert.Equal("Road", accountPlaylist.name);
-            Assert.Equal(_fixture.AccountOf(user).updatedUserMedias.Single().id, accountPlaylist.mediasInPlaylists.Single().id);
+            var checksum = program.Resolve<IMd5Cryptographer>().ComputeFileHash(path);
+            Assert.Equal(_fixture.AccountOf(user).updatedUserMedias.Single(m => m.checksum == checksum).id, accountPlaylist.mediasInPlaylists.Single().id);
             var iTunes = program.Resolve<IITunesProxy>();
             var playlist = iTunes.GetLibrarySourcePlaylists().Single(p => p.Name == "Road");
             var track = iTunes.GetPlaylistTracks(playlist).Single();

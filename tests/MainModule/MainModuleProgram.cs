@@ -3,7 +3,6 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Threading;
 
     using Microsoft.Practices.Unity;
 
@@ -45,16 +44,6 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
             source.SynchronizationFolders.Add(new SynchronizationFolder { Path = folder });
             source.DownloadFolderPath = folder;
             service.SetSynchronizationSource(source);
-        }
-
-        /// <summary>
-        /// A run reports completion before its task ends, and a start while that task still runs is ignored: the
-        /// next run waits for it.
-        /// </summary>
-        public static void SynchronizeAgain(FoundationFixture fixture, IUnityContainer program)
-        {
-            SpinWait.SpinUntil(() => !program.Resolve<ISynchronizationService>().IsSynchronizingNow);
-            fixture.Synchronize(program);
         }
     }
 

@@ -73,11 +73,11 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
 
             _fixture.Synchronize(program);
             var afterUpload = view.Balloons.ToArray();
-            MainModuleProgram.SynchronizeAgain(_fixture, program);
+            _fixture.Synchronize(program);
             var afterNothingNew = view.Balloons.ToArray();
             settings.ShouldShowNotifications = false;
             File.Copy(Path.Combine(FoundationFixture.MusicFolder("two.mp3"), "two.mp3"), Path.Combine(folder, "two.mp3"));
-            MainModuleProgram.SynchronizeAgain(_fixture, program);
+            _fixture.Synchronize(program);
             var withNotificationsOff = view.Balloons.ToArray();
             tray.LeftClickCommand.Command.Execute(null);
 

@@ -1,21 +1,18 @@
 namespace RenlaTro.MMC.SyncAgent.Tests.Players
 {
-    using System;
-    using System.IO;
     using System.Linq;
     using iTunesLib;
     using RenlaTro.Common.WindowsManager;
     using RenlaTro.MMC.MediaPlayers;
     using Xunit;
 
-    public class PlayerProxiesTests : IDisposable
+    /// <summary>
+    /// The players' stand-in libraries live as long as the process, and later tests synchronize them: the files
+    /// added here stay on disk.
+    /// </summary>
+    public class PlayerProxiesTests
     {
         private readonly string _folder = TestAudio.NewFolder();
-
-        public void Dispose()
-        {
-            Directory.Delete(_folder, true);
-        }
 
         [Fact]
         public void ItunesProxyReadsBackAnAddedFileAndPlaylist()
