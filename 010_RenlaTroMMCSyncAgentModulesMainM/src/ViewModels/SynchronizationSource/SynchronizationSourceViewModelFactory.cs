@@ -33,8 +33,8 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         {
             switch (synchronizationSource.Type)
             {
-                case SynchronizationSourceType.Wmp:
                 case SynchronizationSourceType.Itunes:
+                case SynchronizationSourceType.Wmp:
                     return new PlayerSynchronizationSourceViewModel(synchronizationSource, _folderSelector);
                 case SynchronizationSourceType.MyMusicFolder:
                     return new MyMusicFolderSynchronizationSourceViewModel(synchronizationSource, _folderSelector, _fileSystemSearcher, _applicationDispatcher);
