@@ -55,21 +55,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Common
         [Fact]
         public void MetaDataReaderReadsTheTagsOfAnMp3()
         {
-            // Three silent MPEG-1 Layer III frames (128 kbit/s, 44.1 kHz, 417 bytes each).
-            var filePath = Path.Combine(_folder, "song.mp3");
-            var frame = new byte[417];
-            frame[0] = 0xFF;
-            frame[1] = 0xFB;
-            frame[2] = 0x90;
-            frame[3] = 0x64;
-            File.WriteAllBytes(filePath, frame.Concat(frame).Concat(frame).ToArray());
-            using (var file = TagLib.File.Create(filePath))
-            {
-                file.Tag.Title = "Song";
-                file.Tag.Performers = new[] { "First Artist", "Second Artist" };
-                file.Tag.Album = "Album";
-                file.Save();
-            }
+            var filePath = TestAudio.Write(_folder, "song.mp3", "Song", "Album", "First Artist", "Second Artist");
 
             var metaData = new MediaMetaDataReader().ReadMetaData(filePath);
 

@@ -1,7 +1,6 @@
 namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
 {
     using System;
-    using System.Configuration;
     using System.IO;
     using System.Net;
     using System.Threading;
@@ -9,7 +8,6 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
     using Facebook;
     using Microsoft.Practices.Unity;
 
-    using RenlaTro.Common;
     using RenlaTro.Common.Configuration;
     using RenlaTro.Common.FileSystemUtilities;
     using RenlaTro.Common.FileUtilities;
@@ -56,8 +54,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
         public FoundationFixture()
         {
             // The URLs come from the part's Settings, set by the program's config; this sets them for the test server.
-            var settings = (ApplicationSettingsBase)typeof(MmcFoundationConfigManager).Assembly
-                .GetType("RenlaTro.MMC.SyncAgent.Foundation.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            var settings = AccountServiceFixture.PartSettings(typeof(MmcFoundationConfigManager));
             settings["UploadMediaUrl"] = Server.UploadMediaUrl;
             settings["DownloadMediaUrl"] = Server.DownloadMediaUrl;
 
@@ -174,42 +171,18 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
             var checksum = new Md5Cryptographer().ComputeFileHash(path);
             var trackInfo = new graceNoteTrackInfo { trackName = "Track", albumName = "Album", artistName = "Artist" };
             client.Content.CreateUserMediaFromCatalogByChecksumOrFingerprint(checksum, null, 0f, false, default(fingerprintProvider), false, trackInfo);
-            using (var webClient = new ExtendedWebClient(client.Cookies))
-            {
-                webClient.UploadFile(new Uri(Server.UploadMediaUrl), "POST", path);
-            }
+            _account.Upload(client, path);
         }
 
         /// <summary>
-        /// A new folder under the temp folder holding the given MP3 files, each of its own bytes, tagged
-        /// Artist / Album and large enough for a source to take it.
+        /// A new folder holding the given MP3 files, each of its own bytes, tagged Artist / Album.
         /// </summary>
         public static string MusicFolder(params string[] fileNames)
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"))).FullName;
+            var folder = TestAudio.NewFolder();
             foreach (var fileName in fileNames)
             {
-                // MPEG-1 Layer III frames (128 kbit/s, 44.1 kHz, 417 bytes each) of random content.
-                var random = new Random(Guid.NewGuid().GetHashCode());
-                var bytes = new byte[417 * 260];
-                random.NextBytes(bytes);
-                for (var frame = 0; frame < bytes.Length; frame += 417)
-                {
-                    bytes[frame] = 0xFF;
-                    bytes[frame + 1] = 0xFB;
-                    bytes[frame + 2] = 0x90;
-                    bytes[frame + 3] = 0x64;
-                }
-
-                var path = Path.Combine(folder, fileName);
-                File.WriteAllBytes(path, bytes);
-                using (var file = TagLib.File.Create(path))
-                {
-                    file.Tag.Title = Path.GetFileNameWithoutExtension(fileName);
-                    file.Tag.Performers = new[] { "Artist" };
-                    file.Tag.Album = "Album";
-                    file.Save();
-                }
+                TestAudio.Write(folder, fileName, Path.GetFileNameWithoutExtension(fileName), "Album", "Artist");
             }
 
             return folder;

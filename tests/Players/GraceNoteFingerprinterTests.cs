@@ -32,8 +32,8 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
         [Fact]
         public void TwoFilesGiveTheirTracksWithIds()
         {
-            var first = TestAudio.Write(_folder, "first song.wav", 1, "First", "Artist", "Album");
-            var second = TestAudio.Write(_folder, "second.wav", 2, "Second", "Artist", "Album");
+            var first = TestAudio.Write(_folder, "first song.mp3", "First", "Album", "Artist");
+            var second = TestAudio.Write(_folder, "second.mp3", "Second", "Album", "Artist");
 
             var response = _fingerprinter.Fingerprint("handle", new[] { first, second }, CancellationToken.None);
 
@@ -47,8 +47,8 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
         [Fact]
         public void MissingFileComesBackWithTheUnfingerprintableToken()
         {
-            var present = TestAudio.Write(_folder, "present.wav", 3, "Present", "Artist", "Album");
-            var missing = Path.Combine(_folder, "missing.wav");
+            var present = TestAudio.Write(_folder, "present.mp3", "Present", "Album", "Artist");
+            var missing = Path.Combine(_folder, "missing.mp3");
 
             var response = _fingerprinter.Fingerprint("handle", new[] { missing, present }, CancellationToken.None);
 
@@ -61,7 +61,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
         [Fact]
         public void HandleChangesWhenTheToolGivesANewOne()
         {
-            var file = TestAudio.Write(_folder, "song.wav", 4, "Song", "Artist", "Album");
+            var file = TestAudio.Write(_folder, "song.mp3", "Song", "Album", "Artist");
 
             var first = _fingerprinter.Fingerprint(null, new[] { file }, CancellationToken.None);
             var second = _fingerprinter.Fingerprint(first.NewFingerprintHandle, new[] { file }, CancellationToken.None);

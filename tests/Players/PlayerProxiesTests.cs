@@ -18,7 +18,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
         public void ItunesProxyReadsBackAnAddedFileAndPlaylist()
         {
             var proxy = new ItunesProxy(new NoWindows());
-            var path = TestAudio.Write(_folder, "itunes.wav", 5, "Title", "Artist", "Album");
+            var path = TestAudio.Write(_folder, "itunes.mp3", "Title", "Album", "Artist");
 
             Assert.False(proxy.AddFile(path).InProgress);
             var playlist = (IITUserPlaylist)proxy.CreatePlaylist("iTunes list");
@@ -35,7 +35,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
         public void WmpProxyReadsBackAnAddedFileAndPlaylist()
         {
             var proxy = new WmpProxy();
-            var path = TestAudio.Write(_folder, "wmp.wav", 6, "Title", "Artist", "Album");
+            var path = TestAudio.Write(_folder, "wmp.mp3", "Title", "Album", "Artist");
 
             Assert.True(proxy.IsAvailable);
             proxy.AddFileToMediaCollection(path);

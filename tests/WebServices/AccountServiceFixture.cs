@@ -5,6 +5,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.WebServices
     using System.Net;
     using System.Net.Sockets;
     using MmcServer;
+    using RenlaTro.Common;
     using RenlaTro.Common.Configuration;
     using RenlaTro.Common.SystemUtilities;
     using RenlaTro.MMC.WebServices;
@@ -24,8 +25,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.WebServices
             Server = AccountServer.Start(port);
 
             // The proxies take their URLs from the part's Settings when built; this sets what the program's config sets.
-            var settings = (ApplicationSettingsBase)typeof(UserService).Assembly
-                .GetType("RenlaTro.MMC.WebServices.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            var settings = PartSettings(typeof(UserService));
             settings["RenlaTro_MMC_WebServices_UserProxy_UserServiceService"] = Server.UserServiceUrl;
             settings["RenlaTro_MMC_WebServices_UserContentProxy_UserContentServiceService"] = Server.UserContentServiceUrl;
         }
@@ -40,6 +40,26 @@ namespace RenlaTro.MMC.SyncAgent.Tests.WebServices
             var cookies = new CookieContainer();
             var environment = new EnvironmentInfoService(new CommonConfigManager());
             return new Client(cookies, new UserService(cookies, environment), new UserContentService(cookies, environment));
+        }
+
+        /// <summary>
+        /// The Settings of the part holding <paramref name="typeInPart"/> (internal, so reached by reflection).
+        /// </summary>
+        public static ApplicationSettingsBase PartSettings(Type typeInPart)
+        {
+            var part = typeInPart.Assembly;
+            return (ApplicationSettingsBase)part.GetType(part.GetName().Name + ".Properties.Settings").GetProperty("Default").GetValue(null, null);
+        }
+
+        /// <summary>
+        /// Uploads the file as the program does, in the client's session.
+        /// </summary>
+        public void Upload(Client client, string path)
+        {
+            using (var webClient = new ExtendedWebClient(client.Cookies))
+            {
+                webClient.UploadFile(new Uri(Server.UploadMediaUrl), "POST", path);
+            }
         }
 
         /// <summary>

@@ -33,10 +33,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.WebServices
             {
                 var created = client.Content.CreateUserMediaFromCatalogByChecksumOrFingerprint(checksum, null, 0f, false, default(fingerprintProvider), false, trackInfo);
                 var firstSync = client.Content.Sync(new syncRequestTO { milliseconds = -1, version = "1" });
-                using (var webClient = new ExtendedWebClient(client.Cookies))
-                {
-                    webClient.UploadFile(new Uri(_service.Server.UploadMediaUrl), "POST", path);
-                }
+                _service.Upload(client, path);
 
                 var matched = client.Content.CreateUserMediaFromCatalogByChecksumOrFingerprint(checksum, null, 0f, false, default(fingerprintProvider), false, trackInfo);
                 var sync = client.Content.Sync(new syncRequestTO { milliseconds = firstSync.milliseconds, version = "1" });
