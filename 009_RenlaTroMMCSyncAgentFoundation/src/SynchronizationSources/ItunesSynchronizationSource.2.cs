@@ -41,7 +41,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources
 
             try
             {
-                return _iTunesProxy.GetPlaylistTracks(playlist).Where(IsTrackKindFile).Select(CreateFrom);
+                return GetItunesPlaylistFiles(playlist).Select(CreateFrom);
             }
             catch (Exception exc)
             {
@@ -59,8 +59,13 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources
             return new MediaPlaylist
                 {
                     Name = itPlaylist.Name, PlayerPlaylistId = itPlaylist.playlistID.ToString(CultureInfo.InvariantCulture),
-                    UserMediaFiles = _iTunesProxy.GetPlaylistTracks(itPlaylist).Where(IsTrackKindFile).Select(t => new UserMediaFile { MediaFile = CreateFrom(t) }).ToList()
+                    UserMediaFiles = GetItunesPlaylistFiles(itPlaylist).Select(t => new UserMediaFile { MediaFile = CreateFrom(t) }).ToList()
                 };
+        }
+
+        private IEnumerable<IITFileOrCDTrack> GetItunesPlaylistFiles(IITUserPlaylist itPlaylist)
+        {
+            return _iTunesProxy.GetPlaylistTracks(itPlaylist).Where(IsTrackKindFile);
         }
 
         #endregion
