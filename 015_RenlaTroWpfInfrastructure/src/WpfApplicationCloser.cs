@@ -1,7 +1,6 @@
 namespace RenlaTro.Wpf.Infrastructure
 {
-    using System.Diagnostics;
-    using System.Reflection;
+    using System;
     using System.Windows;
     using RenlaTro.Common;
     using RenlaTro.Common.Annotations;
@@ -9,14 +8,22 @@ namespace RenlaTro.Wpf.Infrastructure
     [UsedImplicitly]
     public class WpfApplicationCloser : IApplicationCloser
     {
+        /// <summary>
+        /// May be called from any thread (an update's restart comes from its timer's); the closing runs on
+        /// the application's dispatcher.
+        /// </summary>
         public void Close(bool restart)
         {
-            if (restart)
-            {
-                Process.Start(Assembly.GetEntryAssembly().Location);
-            }
+            Application.Current.Dispatcher.Invoke(new Action(() =>
+                {
+                    if (restart)
+                    {
+                        // Starts a ClickOnce program again through ClickOnce, any other from its own file.
+                        System.Windows.Forms.Application.Restart();
+                    }
 
-            Application.Current.Shutdown();
+                    Application.Current.Shutdown();
+                }));
         }
     }
 }

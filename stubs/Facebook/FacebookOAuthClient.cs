@@ -1,9 +1,11 @@
 // Stand-in for the Facebook C# SDK 5.x FacebookOAuthClient: builds the address of the OAuth login dialog
-// from the application id and the caller's parameters. No network: the dialog lives on this machine.
+// from the application id and the caller's parameters. The dialog is served by the account stand-in
+// (stubs/MmcServer) at the appSettings address FacebookDialogUrl, by default where App.config points it.
 namespace Facebook
 {
     using System;
     using System.Collections.Generic;
+    using System.Configuration;
     using System.Linq;
 
     public class FacebookOAuthClient
@@ -23,7 +25,8 @@ namespace Facebook
                 query[parameter.Key] = parameter.Value;
             }
 
-            return new Uri("http://localhost/dialog/oauth?" + string.Join("&", query.Select(p =>
+            var dialogUrl = ConfigurationManager.AppSettings["FacebookDialogUrl"] ?? "http://127.0.0.1:18080/dialog/oauth";
+            return new Uri(dialogUrl + "?" + string.Join("&", query.Select(p =>
                 Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(Convert.ToString(p.Value)))));
         }
     }

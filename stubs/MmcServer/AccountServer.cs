@@ -1,6 +1,7 @@
 // Stands in for the online music account service: an HttpListener on 127.0.0.1 serving the SOAP user service
 // (/UserService), the SOAP user-content service (/UserContentService), the upload endpoint (/upload) and the
-// download endpoint (/download/{id}/?jsessionId=...), every answer worked out from the AccountStore.
+// download endpoint (/download/{id}/?jsessionId=...), every answer worked out from the AccountStore, and the
+// Facebook login dialog (/dialog/oauth) that stubs/Facebook's login address names.
 namespace MmcServer
 {
     using System;
@@ -92,6 +93,10 @@ namespace MmcServer
                     else if (path.StartsWith("/download/") && request.HttpMethod == "GET")
                     {
                         HandleDownload(path.Substring("/download/".Length), request, response);
+                    }
+                    else if (path == "/dialog/oauth" && request.HttpMethod == "GET")
+                    {
+                        HandleFacebookDialog(request, response);
                     }
                     else
                     {
@@ -393,6 +398,31 @@ namespace MmcServer
             }
 
             return -1;
+        }
+
+        #endregion
+
+        #region Facebook
+
+        /// <summary>
+        /// Signs the browser straight in: a page that sends it on to redirect_uri with a new access token in the
+        /// fragment, by a client-side redirect, so the browser hosting the dialog sees that address.
+        /// </summary>
+        private static void HandleFacebookDialog(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            var redirectUri = request.QueryString["redirect_uri"];
+            if (string.IsNullOrEmpty(redirectUri))
+            {
+                response.StatusCode = 400;
+                return;
+            }
+
+            var target = WebUtility.HtmlEncode(redirectUri + "#access_token=" + Guid.NewGuid().ToString("N") + "&expires_in=0");
+            var bytes = Encoding.UTF8.GetBytes(string.Format(
+                "<html><body><a id=\"next\" href=\"{0}\">Continue</a><script>location.replace(document.getElementById(\"next\").href);</script></body></html>", target));
+            response.ContentType = "text/html; charset=utf-8";
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
         #endregion
