@@ -53,16 +53,16 @@ namespace RenlaTro.MMC.GNFPCalc.Interop
 
                 var positionOfUserString = rawOutput.IndexOf("\"user\": ", StringComparison.Ordinal);
                 // 8 is the length of the marker "user": plus its trailing space, so the substring
-                // starts at the handle.
-                var rawUser = rawOutput.Substring(positionOfUserString + 8);
+                // starts at the handle. Output without the marker carries no handle.
+                var rawUser = positionOfUserString < 0 ? string.Empty : rawOutput.Substring(positionOfUserString + 8);
                 if (!string.IsNullOrEmpty(rawUser))
                 {
                     user.Append($"user:{rawUser}");
                 }
 
                 // This length works out to positionOfUserString, so only the text before the user
-                // marker is kept as the JSON result.
-                var fingerprintedString = rawOutput.Substring(0, rawOutput.Length - (rawOutput.Length - positionOfUserString));
+                // marker is kept as the JSON result; without the marker all of it is.
+                var fingerprintedString = positionOfUserString < 0 ? rawOutput : rawOutput.Substring(0, rawOutput.Length - (rawOutput.Length - positionOfUserString));
                 response.Append(fingerprintedString);
             }
 

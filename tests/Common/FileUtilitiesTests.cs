@@ -4,6 +4,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Common
     using System.IO;
     using System.Linq;
     using RenlaTro.Common.FileSystemUtilities;
+    using RenlaTro.Common.FileSystemUtilities.Watchers;
     using RenlaTro.Common.FileUtilities;
     using Xunit;
 
@@ -30,6 +31,16 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Common
             var found = new FileSystemSearcher().GetDirectoryFiles(_folder, "*.aac|*.mp3|*.wav|*.flac", searchNestedFolders);
 
             Assert.Equal(expected, found.Select(f => f.Name).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void ObserverWatchesADriveRootAndThenAFolder()
+        {
+            using (var observer = new FileSystemObserver())
+            {
+                observer.Observe(Path.GetPathRoot(_folder), false);
+                observer.Observe(_folder, false);
+            }
         }
 
         [Fact]

@@ -163,15 +163,29 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
         }
 
         /// <summary>
-        /// Adds a file to the user's account from another client: created by checksum, then uploaded.
+        /// Adds a file to the user's account from another client: created by checksum, then uploaded unless told
+        /// not to. Returns the account's id of the file.
         /// </summary>
-        public void AddToAccount(MmcInternalUser user, string path)
+        public int AddToAccount(MmcInternalUser user, string path, bool upload = true)
         {
             var client = LogIn(user);
             var checksum = new Md5Cryptographer().ComputeFileHash(path);
             var trackInfo = new graceNoteTrackInfo { trackName = "Track", albumName = "Album", artistName = "Artist" };
-            client.Content.CreateUserMediaFromCatalogByChecksumOrFingerprint(checksum, null, 0f, false, default(fingerprintProvider), false, trackInfo);
-            _account.Upload(client, path);
+            var media = client.Content.CreateUserMediaFromCatalogByChecksumOrFingerprint(checksum, null, 0f, false, default(fingerprintProvider), false, trackInfo).purchasedContent[0];
+            if (upload)
+            {
+                _account.Upload(client, path);
+            }
+
+            return media.id;
+        }
+
+        /// <summary>
+        /// Adds a playlist of the given account files to the user's account from another client.
+        /// </summary>
+        public void AddPlaylistToAccount(MmcInternalUser user, string name, params int?[] ids)
+        {
+            LogIn(user).Content.CreateUserPlaylist(name, ids);
         }
 
         /// <summary>

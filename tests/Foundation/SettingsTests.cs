@@ -9,6 +9,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
     using RenlaTro.MMC.SyncAgent.DomainModel.Entities;
     using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
     using RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources;
+    using RenlaTro.MMC.SyncAgent.Repositories;
     using RenlaTro.MMC.SyncAgent.Tests.Store;
 
     using Xunit;
@@ -40,6 +41,24 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Foundation
             Assert.False(restarted.IsAppAutoStart);
             Assert.False(restarted.ShouldShowNotifications);
             Assert.False(((StartUpEntry)program.Resolve<IAutoRunner>()).IsAutoRun);
+        }
+
+        [StoreFact]
+        public void AStoredUserLoggingInAgainKeepsItsSettingsAndItsOneRecord()
+        {
+            var first = _fixture.Start();
+            var email = _fixture.SignUp(first).Email;
+            first.Resolve<IUserSettingsService>().IsAppAutoSync = false;
+            var program = _fixture.Start();
+
+            var response = program.Resolve<IAuthenticationService>().LogIn(new MmcInternalUser { Email = email, Password = "secret" });
+            program.Resolve<IUserSettingsService>().SetCurrentUser(response.User);
+
+            Assert.False(_fixture.Start().Resolve<IUserSettingsService>().IsAppAutoSync);
+            using (var context = new MmcDbContext())
+            {
+                Assert.Equal(1, context.Users.Count(u => u.Email == email));
+            }
         }
 
         [StoreFact]

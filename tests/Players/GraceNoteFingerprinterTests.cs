@@ -1,6 +1,7 @@
 namespace RenlaTro.MMC.SyncAgent.Tests.Players
 {
     using System;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Threading;
@@ -69,6 +70,28 @@ namespace RenlaTro.MMC.SyncAgent.Tests.Players
             Assert.True(first.ShouldChangeFingerprintHandle);
             Assert.False(string.IsNullOrEmpty(first.NewFingerprintHandle));
             Assert.Equal(first.NewFingerprintHandle, second.NewFingerprintHandle);
+        }
+
+        [Fact]
+        public void ToolOutputWithoutAUserMarkerGivesItsTracksAndNoNewHandle()
+        {
+            var file = TestAudio.Write(_folder, "song.mp3", "Song", "Album", "Artist");
+            // A tool that prints one track and no "user": marker, in both places Mono looks for it.
+            var script = "#!/bin/sh\necho '[{\"Path\":\"" + file + "\",\"CheckSum\":\"c\",\"TrackInfos\":[{\"TrackId\":\"t\",\"Score\":\"100\"}]}]'\n";
+            Directory.CreateDirectory(Path.Combine(_folder, "x86"));
+            foreach (var tool in new[] { Path.Combine(_folder, "x86", "GnfpcalcLib.exe"), Path.Combine(_folder, @"x86\GnfpcalcLib.exe") })
+            {
+                File.WriteAllText(tool, script);
+                Process.Start("chmod", "+x \"" + tool + "\"").WaitForExit();
+            }
+
+            Directory.SetCurrentDirectory(_folder);
+            var response = _fingerprinter.Fingerprint("handle", new[] { file }, CancellationToken.None);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+
+            Assert.True(response.IsSuccessful);
+            Assert.Equal("t", response.Tracks.Single().TrackInfos.Single().TrackId);
+            Assert.False(response.ShouldChangeFingerprintHandle);
         }
 
         [Fact]

@@ -78,6 +78,7 @@ namespace RenlaTro.Common.FileWebTransferers
                 webClient.UploadFileAsync(uri, httpMethod, filePath);
 
                 onUploadFinished.WaitOne();
+                onUploadFinished.Dispose();
 
                 return fileUploadResult;
             }
@@ -140,9 +141,12 @@ namespace RenlaTro.Common.FileWebTransferers
                 }
 
                 // A null result means the loop ended without completion, so the download is
-                // cancelled and reported as timed out.
+                // cancelled and reported as timed out. Its handlers are detached first, so the
+                // cancelled download's completion no longer signals the disposed event.
                 if (fileTransferResult == null)
                 {
+                    webClient.DownloadFileCompleted -= onDownloadFileCompleted;
+                    webClient.DownloadProgressChanged -= onDownloadProgressChanged;
                     webClient.CancelAsync();
                     
                     onDownloadFinished.Dispose();
@@ -150,6 +154,7 @@ namespace RenlaTro.Common.FileWebTransferers
                     return new FileTransferResult {IsSuccessful = false, ErrorMessage = "The request has timed out."};
                 }
 
+                onDownloadFinished.Dispose();
                 return fileTransferResult;
             }
         }

@@ -242,6 +242,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
       }
       else
       {
+        accMediaPlaylist.MediaPlaylist.UserMediaFiles = userMediaFilesToAdd.ToList();
         newFileTmusicIds = userMediaFilesToAdd.ToList().ConvertAll(x => (int?)x.TmusicId).ToArray();
       }
 

@@ -127,6 +127,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 		public void Synchronize(CancellationToken cancellationToken)
 		{
             _notSyncedFilesAmount = 0;
+            _matchedFilesAmount = 0;
 			_cancellationToken = cancellationToken;
 
 			CheckForCancellationRequested();
@@ -432,8 +433,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 
 		/// <summary>
 		/// The loop works on a snapshot because entries are removed from the live list as they are
-		/// handled. A failed upload leaves its entry in the list, so a later flush tries it again
-		/// and counts it as not synced again.
+		/// handled, a failed upload as well, so a later flush neither tries it nor counts it again.
 		/// </summary>
 		private void ProcessUnmatchedLocalFiles()
 		{
@@ -452,6 +452,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 					_notSyncedFilesAmount++;
                     OnSyncProgressChanged();
 					SyncFileCompleted.RaiseEvent(this, new TransferFileEventArgs { TrackName = shouldBeAddedToAccFile.Name, TrackArtist = shouldBeAddedToAccFile.Artist });
+					_shouldBeAddedToAccountFiles.Remove(shouldBeAddedToAccFile);
 					continue;
 				}
 
@@ -631,7 +632,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 				UpdateMediaInfoFrom(localFile.MediaFile, accFile.MediaFile);
 
 				// A record with no path has never been stored on disk, so it is downloaded first.
-				// It is still added to the source even if the download failed.
+				// It is added to the source only once the download succeeded.
 				if (string.IsNullOrEmpty(localFile.MediaFile.Path))
 				{
 					if (!DownloadFile(localFile))
@@ -639,8 +640,10 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 						_notSyncedFilesAmount++;
                         OnSyncProgressChanged();
 					}
-
-					_currentSynchronizationSource.AddMediaFile(localFile.MediaFile);
+					else
+					{
+						_currentSynchronizationSource.AddMediaFile(localFile.MediaFile);
+					}
 				}
 
 				_localMediaService.UpdateMediaFile(localFile);
@@ -806,8 +809,8 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 					foundFile.FingerprintId = trackInfo.TrackId;
 
 					float score;
-					// A score that cannot be parsed becomes 0.
-					foundFile.FingerprintScore = float.TryParse(trackInfo.Score, out score) ? score : 0;
+					// The score is an invariant-culture string; one that cannot be parsed becomes 0.
+					foundFile.FingerprintScore = float.TryParse(trackInfo.Score, NumberStyles.Float, CultureInfo.InvariantCulture, out score) ? score : 0;
 
 					// TryAdd succeeds for only one of the two passes, so each file is persisted at
 					// most once from here.
@@ -849,6 +852,10 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 				_logger.Log("---File has been uploaded.");
 				return true;
 			}
+			catch (OperationCanceledException)
+			{
+				throw;
+			}
 			catch (Exception ex)
 			{
 				_logger.LogError("---File has not been uploaded.", ex);
@@ -875,6 +882,10 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 
 				_logger.Log("---File has been downloaded.");
 				return true;
+			}
+			catch (OperationCanceledException)
+			{
+				throw;
 			}
 			catch (Exception ex)
 			{
@@ -951,14 +962,17 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 					if (stubFilesInMedialPlaylist != null)
 					{
 						// Entries from the server that have no media file are replaced with the
-						// local synced file that has the same TmusicId. That lookup can return
-						// null, and the null is added.
+						// local synced file that has the same TmusicId. An entry with no such file
+						// is dropped.
 						var stubFiles = stubFilesInMedialPlaylist.Where(m => m.MediaFile == null).ToList();
 						foreach (UserMediaFile stubFile in stubFiles)
 						{
 							UserMediaFile syncedFile = GetSyncedFileByTmusicId(stubFile.TmusicId);
 							addedUserMediaPlaylist.MediaPlaylist.UserMediaFiles.Remove(stubFile);
-							addedUserMediaPlaylist.MediaPlaylist.UserMediaFiles.Add(syncedFile);
+							if (syncedFile != null)
+							{
+								addedUserMediaPlaylist.MediaPlaylist.UserMediaFiles.Add(syncedFile);
+							}
 						}
 					}
 

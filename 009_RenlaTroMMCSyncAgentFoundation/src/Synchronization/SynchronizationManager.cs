@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
@@ -36,10 +37,8 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
         {
             get
             {
-                // Only the Running state counts as busy. A task that is created but not yet
-                // running, or already finished, reports false, so a second pass can be started in
-                // that window.
-                return _synchronizationTask != null && _synchronizationTask.Status == TaskStatus.Running;
+                // A task that is queued or running counts as busy; only a finished one does not.
+                return _synchronizationTask != null && !_synchronizationTask.IsCompleted;
             }
         }
 
@@ -66,6 +65,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
             };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Start()
         {
             if (IsSynchronizingNow)
@@ -86,6 +86,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
             _logger.Log(@"The synchronization process has been started.");
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Stop()
         {
             if (!IsSynchronizingNow && !_timer.Enabled)
@@ -107,8 +108,9 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
 
         /// <summary>
         /// Raised on a thread-pool thread. A tick that comes while a pass is still running is
-        /// skipped, not queued.
+        /// skipped, not queued. Start, Stop and a tick run one at a time.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void OnTimerElapsed(object sender, ElapsedEventArgs e)
         {
             if (_userSettingsService.IsAppAutoSync && !IsSynchronizingNow)
@@ -159,9 +161,11 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Synchronization
             try
             {
                 _synchronizationTaskCancellationTokenSource.Cancel();
-                // If the task was cancelled before it started, Wait throws an AggregateException.
-                // The finally block still disposes both objects.
                 _synchronizationTask.Wait();
+            }
+            catch (AggregateException) when (_synchronizationTask.IsCanceled)
+            {
+                // The task was cancelled before it started, so Wait throws; the pass never ran.
             }
             finally
             {

@@ -135,7 +135,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.UserSettingsService
 		public void SetCurrentUser(MmcUser user)
 		{
 			var userEntity = _usersRepository.GetUserByEmail(user.Email);
-			var isUserNew = _currentUser == null || userEntity == null;
+			var isUserNew = CurrentUser == null || userEntity == null;
 			if (isUserNew)
 			{
 				user.AppSettingsSet.IsAppAutoStart = user.AppSettingsSet.ShouldShowNotifications = user.AppSettingsSet.IsAppAutoSync = true;

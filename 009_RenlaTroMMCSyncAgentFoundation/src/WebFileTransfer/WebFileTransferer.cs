@@ -114,10 +114,10 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.WebFileTransfer
 				webClient.DownloadFileAsync(fileUri, filePath);
 
 				// Stall detection: each pass waits up to DownloadTimeOut. If the progress
-				// percentage has not moved since the previous pass, the loop stops and returns the
-				// initial "Download timeout expired" response. So a large file that keeps
-				// progressing may take longer than ten minutes, but one that stalls for ten
-				// minutes is abandoned.
+				// percentage has not moved since the previous pass, the loop stops, the download is
+				// cancelled and the initial "Download timeout expired" response is returned. So a
+				// large file that keeps progressing may take longer than ten minutes, but one that
+				// stalls for ten minutes is abandoned.
 				var prevProgressPercentage = -1;
 				while (!isDownloadFileCompleted)
 				{
@@ -127,7 +127,18 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.WebFileTransfer
 					}
 					prevProgressPercentage = progressPercentage;
 					onDownloadFinished.Reset();
+					// A completion that signalled just before the Reset is not waited for.
+					if (isDownloadFileCompleted)
+					{
+						break;
+					}
 					onDownloadFinished.WaitOne(DownloadTimeOut); // In case that file is extra large, we need to wait more than ten minutes.
+				}
+
+				// A stalled download is cancelled, so it stops writing the file.
+				if (!isDownloadFileCompleted)
+				{
+					webClient.CancelAsync();
 				}
 
 				return fileTransferResponse;
@@ -175,6 +186,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.WebFileTransfer
 				// Waits with no timeout, so it returns only after the completed handler runs. That
 				// handler also runs on error or cancellation.
 				onUploadFinished.WaitOne();
+				onUploadFinished.Dispose();
 
 				return fileTransferResponse;
 			}

@@ -45,7 +45,7 @@ namespace RenlaTro.Common.FileSystemUtilities.Watchers
 
         public void Observe(string path, bool isRecursively, string filter = "", bool isMultipleFilter = false)
         {
-            if (Path.IsPathRooted(path))
+            if (Path.IsPathRooted(path) && Directory.GetParent(path) != null)
             {
                 // The parent folder is watched, filtered to the observed folder's own name, so
                 // deleting that folder itself raises Deleted.
@@ -56,8 +56,8 @@ namespace RenlaTro.Common.FileSystemUtilities.Watchers
             }
             else
             {
-                // A relative path gives no parent to watch, so a parent watch left from an earlier
-                // call is stopped.
+                // A relative path or a drive root gives no parent to watch, so a parent watch left
+                // from an earlier call is stopped.
                 if (_fileSystemParentWatcher.EnableRaisingEvents)
                 {
                     _fileSystemParentWatcher.EnableRaisingEvents = false;
