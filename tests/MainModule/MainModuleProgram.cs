@@ -3,12 +3,15 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Net;
+    using System.Threading.Tasks;
 
     using Microsoft.Practices.Unity;
 
     using RenlaTro.Common;
     using RenlaTro.Common.FolderSelector;
     using RenlaTro.MMC.SyncAgent.DomainModel.Entities;
+    using RenlaTro.MMC.SyncAgent.Foundation.Authentication;
     using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
     using RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources;
     using RenlaTro.MMC.SyncAgent.Modules.MainModule.Interfaces;
@@ -103,5 +106,25 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
         public void Dispose()
         {
         }
+    }
+
+    /// <summary>
+    /// The authentication service when the account service cannot be reached: each request fails.
+    /// </summary>
+    internal class UnreachableAuthenticationService : IAuthenticationService
+    {
+        public event EventHandler UserLoggedOut { add { } remove { } }
+
+        public bool IsUserLoggedIn { get { return false; } }
+
+        public AuthServiceResponse LogIn(MmcUser user) { throw new WebException("Unable to connect to the remote server"); }
+
+        public Task<AuthServiceResponse> LogInAsync(MmcUser user) { return Task.Run(() => LogIn(user)); }
+
+        public Task<AuthServiceResponse> RegisterAsync(MmcInternalUser user) { return Task.Run(() => LogIn(user)); }
+
+        public void LogOut() { }
+
+        public string GetUserKey() { return null; }
     }
 }

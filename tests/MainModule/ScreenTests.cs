@@ -1,6 +1,7 @@
 namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
 {
     using System;
+    using System.Diagnostics;
     using System.Linq;
     using System.Threading;
 
@@ -11,6 +12,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
     using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
     using RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources;
     using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels;
+    using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication;
     using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Settings;
     using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Synchronization;
     using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource;
@@ -44,6 +46,19 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
             Assert.Equal(GlobalResources.AppVersion + " " + environment.ApplicationVersion, about.DesktopClientVersion);
             Assert.Equal(string.Format(GlobalResources.AllRightsReserved, DateTime.Now.Year), about.DisplayName);
             Assert.True(done);
+        }
+
+        [Fact]
+        public void SignUpThatFailsShowsTheErrorAndCanBeTriedAgain()
+        {
+            var signUp = new MmcSignUpViewModel(new UnreachableAuthenticationService(), null, null, null)
+                { Email = "ann@example.com", Password = "secret", FirstName = "Ann", Surname = "Lee" };
+
+            signUp.SignUpCommand.Command.Execute(null);
+
+            Assert.True(SpinWait.SpinUntil(() => !signUp.IsWaitingForRegistrationServiceResponse, TimeSpan.FromSeconds(10)), "Sign-up stayed busy.");
+            Assert.Equal(GlobalResources.WebServiceError, signUp.AuthErrorMessage);
+            Assert.True(signUp.CancelCommand.Command.CanExecute(null));
         }
 
         [StoreFact]
@@ -116,6 +131,23 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
             var stored = (CompositeFolderSynchronizationSource)_fixture.Start().Resolve<IUserSettingsService>().CurrentSynchronizationSource;
             Assert.Equal(new[] { first, added }, stored.SynchronizationFolders.Select(f => f.Path));
             Assert.Equal(2, service.AlreadySynchronizedFilesAmount);
+        }
+
+        [StoreFact]
+        public void SynchronizationScreenNextStopsTheSimulatedProgressAtOnce()
+        {
+            var program = MainModuleProgram.Start(_fixture);
+            _fixture.SignUp(program);
+            MainModuleProgram.UseCustomFolder(program, FoundationFixture.MusicFolder("one.mp3"));
+            var screen = program.Resolve<SynchronizationViewModel>();
+            // The simulation reaches 2 after 3 s, then sleeps 6 s.
+            Assert.True(SpinWait.SpinUntil(() => screen.PercentCompleted == 2, TimeSpan.FromSeconds(10)));
+            _fixture.Synchronize(program);
+
+            var watch = Stopwatch.StartNew();
+            screen.NextCommand.Command.Execute(null);
+
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(1), "Next took " + watch.Elapsed);
         }
 
         [StoreFact]

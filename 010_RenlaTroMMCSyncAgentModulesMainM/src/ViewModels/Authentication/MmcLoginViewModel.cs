@@ -95,7 +95,10 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
             _authenticationService.LogInAsync(currentUser)
                 .ContinueWith(response =>
                 {
-                    AuthServiceResponse authResult = response.Result;
+                    // A faulted request is shown as a service error instead of throwing here.
+                    AuthServiceResponse authResult = response.Exception != null
+                        ? new AuthServiceResponse { IsSuccessful = false, ErrorMessage = GlobalResources.WebServiceError }
+                        : response.Result;
                     if (authResult.IsSuccessful)
                     {
                         SetUser(authResult.User);
@@ -105,8 +108,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
                         ShowErrorMessage(authResult.ErrorMessage);
                     }
 
-                    // Cleared after either outcome so the login command becomes executable again;
-                    // if response.Result throws, this line is skipped and the flag stays set.
+                    // Cleared after either outcome so the login command becomes executable again.
                     IsWaitingForLoginServiceResponse = false;
                 }, TaskScheduler.FromCurrentSynchronizationContext());
         }

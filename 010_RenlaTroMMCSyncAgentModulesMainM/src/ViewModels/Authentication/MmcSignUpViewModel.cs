@@ -2,6 +2,7 @@ using RenlaTro.Common.Annotations;
 using RenlaTro.Common.Extensions;
 using RenlaTro.Common.WebSiteRedirector;
 using RenlaTro.MMC.SyncAgent.DomainModel.Entities;
+using RenlaTro.MMC.SyncAgent.Foundation.Authentication;
 using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
 using RenlaTro.MMC.SyncAgent.Resources;
 using RenlaTro.Resources;
@@ -133,9 +134,11 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
 			response.ContinueWith(
 				result =>
 				{
-					// Reading Result rethrows any failure of the registration task inside this
-					// continuation.
-					var authResponse = result.Result;
+					// A failure of the registration task is shown as a service error; reading Result
+					// would rethrow it inside this continuation.
+					var authResponse = result.Exception != null
+						? new AuthServiceResponse { IsSuccessful = false, ErrorMessage = GlobalResources.WebServiceError }
+						: result.Result;
 
 					if (authResponse.IsSuccessful)
 					{

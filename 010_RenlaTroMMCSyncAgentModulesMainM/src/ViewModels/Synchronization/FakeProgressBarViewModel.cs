@@ -34,13 +34,16 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Synchronization
 
         public void StartFake(CancellationToken cancellationToken)
         {
-            // Stops after 100 steps or on either cancellation, which is checked only between
-            // sleeps.
+            // Stops after 100 steps or on either cancellation; the token also ends a sleep at
+            // once, StopFake only between sleeps.
             for (var i = 0; i < 100 && !cancellationToken.IsCancellationRequested && !_shouldBeCanceled; i++)
             {
                 // Delays grow by 3 s per step: 0, 3, 6 s and so on, 14850 s in total over 100
                 // steps.
-                Thread.Sleep(i * 3000);
+                if (cancellationToken.WaitHandle.WaitOne(i * 3000))
+                {
+                    break;
+                }
 
                 PercentCompleted = PercentCompleted + 1;
             }

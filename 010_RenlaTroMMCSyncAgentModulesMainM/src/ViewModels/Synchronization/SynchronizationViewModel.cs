@@ -171,10 +171,12 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Synchronization
                 AllowNext();
             };
 
-            // One handler serves both a normal finish and a stop, so either way the bar shows 100
-            // and Next becomes available.
+            // One handler serves both a normal finish and a stop, so either way the simulated
+            // progress ends, the bar shows 100 and Next becomes available.
             _onSynchronizationFinished = (sender, e) =>
             {
+                _fakeProgressBarViewModel.PercentCompletedChanged -= _onPercentCompletedChanged;
+                _fakeProgressBarViewModel.StopFake();
                 PercentCompleted = 100;
                 AllowNext();
             };
