@@ -4,6 +4,7 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Threading;
 
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.Unity;
@@ -87,6 +88,26 @@ namespace RenlaTro.MMC.SyncAgent.Tests.MainModule
             Assert.Equal(afterUpload, withNotificationsOff);
             Assert.Equal(GlobalResources.SynchronizationCompleted, view.Balloons.Last());
             Assert.Equal(2, view.Balloons.Count);
+        }
+
+        [StoreFact]
+        public void RunStoppedBeforeSetupLeavesOnlyExit()
+        {
+            var program = MainModuleProgram.Start(_fixture);
+            var tray = program.Resolve<TaskbarIconViewModel>();
+            tray.SetCommandsCollection(MainWindowCommands());
+            _fixture.SignUp(program);
+            MainModuleProgram.UseCustomFolder(program, Path.Combine(TestAudio.NewFolder(), "unplugged"));
+            var service = program.Resolve<ISynchronizationService>();
+
+            using (var stopped = new ManualResetEventSlim())
+            {
+                service.SynchronizationStopped += (sender, e) => stopped.Set();
+                service.StartSynchronization();
+                Assert.True(stopped.Wait(TimeSpan.FromMinutes(1)), "The synchronization did not stop.");
+            }
+
+            Assert.Equal(new[] { Exit }, Menu(tray));
         }
 
         /// <summary>

@@ -226,9 +226,9 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.TaskbarIcon
             _synchronizationService.SynchronizationStopped += (sender, e) =>
                                                                     {
                                                                         _notificationMessage = MmcResources.SynchronizationPaused;
-                                                                        // Always switches to the logged-in menu, whatever
-                                                                        // _isUserLoggedIn holds.
-                                                                        UpdateCommands(TaskbarIconCommandsStates.UserLoggedIn);
+                                                                        // As on completion, only a logged-in user gets the
+                                                                        // logged-in menu.
+                                                                        UpdateCommands(_isUserLoggedIn ? TaskbarIconCommandsStates.UserLoggedIn : TaskbarIconCommandsStates.QuickStart);
                                                                         UpdateSyncInfo();
                                                                     };
             _synchronizationService.SynchronizationCompleted += (sender, e) =>
