@@ -37,8 +37,8 @@ namespace RenlaTro.MMC.SyncAgent.DomainModel.Entities
                 //Check user email to be valid email
             else
             {
-                // The pattern has no end anchor, so text after a valid address still matches.
-                const string strRegex = @"^[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?";
+                // Anchored at both ends, so text after a valid address does not match.
+                const string strRegex = @"^[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?$";
                 var rEmail = new Regex(strRegex, RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
                 if (!rEmail.IsMatch(Email))

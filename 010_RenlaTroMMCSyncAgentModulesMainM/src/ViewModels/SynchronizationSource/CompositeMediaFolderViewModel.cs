@@ -25,6 +25,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         private int _folderMediaFilesAmount;
 
         private bool _isBusy;
+        private bool _isCountingFiles;
         private bool _isExpanded;
         private bool _isSelected;
 
@@ -64,8 +65,9 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         {
             get
             {
-                // Busy while this node or any descendant is still scanning.
-                return _isBusy || _children.Any(child => child.IsBusy);
+                // Busy while this node's file count or subfolder scan, or any descendant, is still
+                // running.
+                return _isBusy || _isCountingFiles || _children.Any(child => child.IsBusy);
             }
             // The parent is notified too, because its IsBusy getter includes this node's value.
             private set
@@ -189,7 +191,8 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
 
         private void CountFolderMediaFiles()
         {
-            IsBusy = true;
+            // Its own flag, so the subfolder scan cannot clear it; Refresh raises the change.
+            _isCountingFiles = true;
 
             _applicationDispatcher.BeginInvoke(new Action(() =>
             {
@@ -202,7 +205,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
                     _folderMediaFilesAmount = _fileSystemSearcher.GetDirectoryFiles(Path, supportedMediaFilesExtensions, false)
                                                           .Count(fi => fi.Length >= 102400 && fi.Length <= 104857600);
 
-                    IsBusy = false;
+                    _isCountingFiles = false;
 
                     Refresh();
                 });
