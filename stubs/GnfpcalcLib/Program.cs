@@ -1,4 +1,4 @@
-// Stands in for the Gracenote fingerprint tool (x86\GnfpcalcLib.exe) that 005's GnfpcalcExe runs.
+// Stands in for the Gracenote fingerprint tool (x86\GnfpcalcLib.exe) that RenlaTro.MMC.GNFPCalc.Interop's GnfpcalcExe runs.
 // Command line: client id, client tag, -l licence, -u handle (may be empty), then the file paths.
 // Prints the JSON list of tracks, then "user": and the handle (a new one when none was given).
 namespace GnfpcalcLib
