@@ -132,10 +132,10 @@ namespace RenlaTro.Common.FileWebTransferers
                 // Starting at -1 forces at least one wait. Each pass waits up to DownloadTimeOut.
                 // The loop ends on completion, or after a full wait with no percentage change. For
                 // example, progress stuck at 40% for ten minutes ends it.
-                var onDownloadPrevProgressPercentage = -1;
-                while(!isDownloadFileCompleted && onDownloadPrevProgressPercentage != progressPercentage)
+                var previousProgressPercentage = -1;
+                while(!isDownloadFileCompleted && previousProgressPercentage != progressPercentage)
                 {
-                    onDownloadPrevProgressPercentage = progressPercentage;
+                    previousProgressPercentage = progressPercentage;
 
                     onDownloadFinished.WaitOne(DownloadTimeOut);
                 }
