@@ -60,9 +60,8 @@ namespace RenlaTro.MMC.GNFPCalc.Interop
                     user.Append($"user:{rawUser}");
                 }
 
-                // This length works out to positionOfUserString, so only the text before the user
-                // marker is kept as the JSON result; without the marker all of it is.
-                var fingerprintedString = positionOfUserString < 0 ? rawOutput : rawOutput.Substring(0, rawOutput.Length - (rawOutput.Length - positionOfUserString));
+                // Only the text before the user marker is kept as the JSON result; without the marker all of it is.
+                var fingerprintedString = positionOfUserString < 0 ? rawOutput : rawOutput.Substring(0, positionOfUserString);
                 response.Append(fingerprintedString);
             }
 
@@ -81,8 +80,8 @@ namespace RenlaTro.MMC.GNFPCalc.Interop
             int readBytesCount;
             do
             {
-                var asyncResults = stream.BeginRead(b, 0, b.Length, null, null);
-                var waitHandle = asyncResults.AsyncWaitHandle;
+                var asyncResult = stream.BeginRead(b, 0, b.Length, null, null);
+                var waitHandle = asyncResult.AsyncWaitHandle;
                 // Wait in 250 ms slices so that cancellation is noticed while a read is still
                 // blocked.
                 while (!waitHandle.WaitOne(250))
@@ -90,7 +89,7 @@ namespace RenlaTro.MMC.GNFPCalc.Interop
                     cancellationToken.ThrowIfCancellationRequested();
                 }
 
-                readBytesCount = stream.EndRead(asyncResults);
+                readBytesCount = stream.EndRead(asyncResult);
                 // The decoder holds UTF-8 sequences split across 1024-byte reads; it is flushed
                 // only on the final zero-byte read.
                 var charsCount = decoder.GetChars(b, 0, readBytesCount, chars, 0, readBytesCount == 0);

@@ -103,9 +103,9 @@ namespace RenlaTro.MMC.GNFPCalc.Interop
             // Except is set-based and lazy: duplicate paths collapse, and the placeholders are
             // built only when Union runs.
             var unknownTracks = filePaths.Except(tracks.Select(i => i.Path));
-            var newTracks = unknownTracks.Select(nfp => new Track
+            var newTracks = unknownTracks.Select(path => new Track
             {
-                Path = nfp,
+                Path = path,
                 TrackInfos =
                     new List<TrackInfo>
                     {
