@@ -44,7 +44,7 @@ namespace RenlaTro.MMC.MediaPlayers
                     {
                         // Reading CurrentTrack serves only as a liveness probe; the value is
                         // discarded, and any COM failure here means the instance must be replaced.
-                        var title = _player.CurrentTrack;
+                        var _ = _player.CurrentTrack;
                     }
                     catch (Exception)
                     {
