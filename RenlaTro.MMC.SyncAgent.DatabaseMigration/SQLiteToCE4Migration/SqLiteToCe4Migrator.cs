@@ -33,7 +33,7 @@ namespace RenlaTro.MMC.SyncAgent.DatabaseMigration.SQLiteToCE4Migration
             _fileManager = fileManager;
             
             // The old database is looked for only as SyncAgent.db in the application directory.
-            _sqLiteDbFilePath = Path.Combine(environmentInfoService.ApplicationDirectory, "SyncAgent.db");                    
+            _sqLiteDbFilePath = Path.Combine(environmentInfoService.ApplicationDirectory, SqLiteDbContext.DatabaseName);
         }
 
         /// <summary>
@@ -103,15 +103,15 @@ namespace RenlaTro.MMC.SyncAgent.DatabaseMigration.SQLiteToCE4Migration
         /// An empty access token means an internal account with its stored hashed password;
         /// otherwise a Facebook account with only the token.
         /// </summary>
-        private static MmcUser CreateFrom(SettingsSet setingsSet)
+        private static MmcUser CreateFrom(SettingsSet settingsSet)
         {
-            string accessToken = setingsSet.FacebookApplicationAccessToken;
+            string accessToken = settingsSet.FacebookApplicationAccessToken;
             MmcUser setupUser;
             if (string.IsNullOrEmpty(accessToken))
             {
                 setupUser = new MmcInternalUser
                 {
-                    Password = setingsSet.Password,
+                    Password = settingsSet.Password,
                     IsHashedPassword = true                    
                 };
             }
@@ -122,20 +122,20 @@ namespace RenlaTro.MMC.SyncAgent.DatabaseMigration.SQLiteToCE4Migration
                     AccessToken = accessToken
                 };
             }
-            setupUser.Email = setingsSet.UserEmail;
-            setupUser.FirstName = setingsSet.UserFirstName;
-            setupUser.FingerprintHandle = setingsSet.FingerprintHandle;
+            setupUser.Email = settingsSet.UserEmail;
+            setupUser.FirstName = settingsSet.UserFirstName;
+            setupUser.FingerprintHandle = settingsSet.FingerprintHandle;
             // The old settings hold no login date, so the migration time is used.
             setupUser.LastLoginDate = DateTime.Now;
-            setupUser.AppSettingsSet.IsSetupCompleted = setingsSet.SetupCompleted;
-            setupUser.AppSettingsSet.IsAppAutoStart = setingsSet.ApplicationAutoStart;
-            setupUser.AppSettingsSet.IsAppAutoSync = setingsSet.AutoSynchronize;
-            setupUser.AppSettingsSet.ShouldShowNotifications = setingsSet.ShowNotifications;
-            setupUser.AppSettingsSet.LastSyncTimeStamp = setingsSet.UpdateTimestamp;
+            setupUser.AppSettingsSet.IsSetupCompleted = settingsSet.SetupCompleted;
+            setupUser.AppSettingsSet.IsAppAutoStart = settingsSet.ApplicationAutoStart;
+            setupUser.AppSettingsSet.IsAppAutoSync = settingsSet.AutoSynchronize;
+            setupUser.AppSettingsSet.ShouldShowNotifications = settingsSet.ShowNotifications;
+            setupUser.AppSettingsSet.LastSyncTimeStamp = settingsSet.UpdateTimestamp;
             // With no known source type the user is created without a synchronization source.
-            if (setingsSet.MusicSourceType != SqLiteSyncSourceType.None)
+            if (settingsSet.MusicSourceType != SqLiteSyncSourceType.None)
             {
-                setupUser.SynchronizationSource = GetFrom(setingsSet.MusicSourceType, setingsSet.MusicFolder);
+                setupUser.SynchronizationSource = GetFrom(settingsSet.MusicSourceType, settingsSet.MusicFolder);
             }
             return setupUser;
         }
@@ -145,7 +145,7 @@ namespace RenlaTro.MMC.SyncAgent.DatabaseMigration.SQLiteToCE4Migration
         /// </summary>
         private static UserMediaFile CreateFrom(SqLiteMediaFile sqLiteMediaFile)
         {
-            UserMediaFile userMediaFile = new UserMediaFile
+            return new UserMediaFile
             {
                 TmusicId = sqLiteMediaFile.TmusicId,
                 Deleted = sqLiteMediaFile.Deleted,
@@ -158,26 +158,24 @@ namespace RenlaTro.MMC.SyncAgent.DatabaseMigration.SQLiteToCE4Migration
                     Path = sqLiteMediaFile.Path
                 }
             };
-            return userMediaFile;
         }
 
         /// <summary>
         /// Like the media file mapping: TmusicId and Deleted on the link, name and player id on a
         /// new MediaPlaylist.
         /// </summary>
-        private static UserMediaPlaylist CreateFrom(SqLiteMediaPlaylist sqLiteMediaFile)
+        private static UserMediaPlaylist CreateFrom(SqLiteMediaPlaylist sqLiteMediaPlaylist)
         {
-            UserMediaPlaylist userMediaPlaylist = new UserMediaPlaylist
+            return new UserMediaPlaylist
             {
-                TmusicId = sqLiteMediaFile.TmusicId,
-                Deleted = sqLiteMediaFile.Deleted,
+                TmusicId = sqLiteMediaPlaylist.TmusicId,
+                Deleted = sqLiteMediaPlaylist.Deleted,
                 MediaPlaylist = new MediaPlaylist
                 {
-                    Name = sqLiteMediaFile.Name,
-                    PlayerPlaylistId = sqLiteMediaFile.PlayerPlayListId
+                    Name = sqLiteMediaPlaylist.Name,
+                    PlayerPlaylistId = sqLiteMediaPlaylist.PlayerPlayListId
                 }
             };
-            return userMediaPlaylist;
         }
 
         /// <summary>
