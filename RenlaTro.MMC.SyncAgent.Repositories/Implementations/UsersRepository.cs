@@ -53,10 +53,10 @@ namespace RenlaTro.MMC.SyncAgent.Repositories.Implementations
 
             // Only the custom-folders source has a folder list, so other source types skip the
             // second load.
-            var синхронизацияIsCustomFolders = user.SynchronizationSource as CustomFoldersSynchronizationSourceEntity;
-            if (синхронизацияIsCustomFolders != null)
+            var customFoldersSource = user.SynchronizationSource as CustomFoldersSynchronizationSourceEntity;
+            if (customFoldersSource != null)
             {
-                Context.Entry(синхронизацияIsCustomFolders).Collection(s => s.SynchronizationFolders).Load();
+                Context.Entry(customFoldersSource).Collection(s => s.SynchronizationFolders).Load();
             }
         }
     }
