@@ -1,6 +1,5 @@
 namespace RenlaTro.Wpf.Infrastructure
 {
-    using System;
     using System.Windows;
     using RenlaTro.Common;
     using RenlaTro.Common.Annotations;
@@ -14,7 +13,7 @@ namespace RenlaTro.Wpf.Infrastructure
         /// </summary>
         public void Close(bool restart)
         {
-            Application.Current.Dispatcher.Invoke(new Action(() =>
+            Application.Current.Dispatcher.Invoke(() =>
                 {
                     if (restart)
                     {
@@ -23,7 +22,7 @@ namespace RenlaTro.Wpf.Infrastructure
                     }
 
                     Application.Current.Shutdown();
-                }));
+                });
         }
     }
 }
