@@ -65,14 +65,12 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
         // Only downloadable media are returned; changes to non-downloadable tracks are left out of
         // the file list.
         var downloadable = syncResponseTo.updatedUserMedias.Where(sm => sm.downloadable);
-        var mediaFiles = downloadable.Select(CreateFrom).ToList();
-        updatedAccountMedia.UpdatedMediaFiles = mediaFiles;
+        updatedAccountMedia.UpdatedMediaFiles = downloadable.Select(CreateFrom).ToList();
       }
 
       if (syncResponseTo.updatedPlaylists != null)
       {
-        var playLists = syncResponseTo.updatedPlaylists.Select(CreateFrom).ToList();
-        updatedAccountMedia.UpdatedMediaPlaylists = playLists;
+        updatedAccountMedia.UpdatedMediaPlaylists = syncResponseTo.updatedPlaylists.Select(CreateFrom).ToList();
       }
 
       SyncTimeStamp = syncResponseTo.milliseconds;
@@ -269,8 +267,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
     /// </summary>
     private IEnumerable<syncPlaylist> GetAllUserPlaylists()
     {
-      var syncResponseTo = GetSyncServiceInfo(-1);
-      return syncResponseTo.updatedPlaylists;
+      return GetSyncServiceInfo(-1).updatedPlaylists;
     }
 
     /// <summary>
@@ -290,8 +287,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
         _authenticationService.LogIn(_userSettingsService.CurrentUser);
       }
 
-      var syncResponseTO = _userContentService.Sync(syncRequestTo);
-      return syncResponseTO;
+      return _userContentService.Sync(syncRequestTo);
     }
 
     [CanBeNull]
@@ -342,7 +338,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
 
     private static UserMediaPlaylist CreateFrom([NotNull] syncPlaylist playlist)
     {
-      var playLis = new UserMediaPlaylist()
+      return new UserMediaPlaylist()
       {
         TmusicId = playlist.id,
         Deleted = playlist.deleted,
@@ -352,13 +348,11 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
           UserMediaFiles = playlist.mediasInPlaylists != null ? playlist.mediasInPlaylists.Select(m => new UserMediaFile() { TmusicId = m.id }).Where(m => m != null).ToList() : null
         }
       };
-
-      return playLis;
     }
 
     private static UserMediaFile CreateFrom([NotNull] syncUserMedia syncUserMedia)
     {
-      var mediaFile = new UserMediaFile()
+      return new UserMediaFile()
       {
         TmusicId = syncUserMedia.id,
         Deleted = syncUserMedia.deleted || !syncUserMedia.synced,
@@ -371,8 +365,6 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.AccountMediaService
           FingerprintId = syncUserMedia.fingerprintId
         }
       };
-
-      return mediaFile;
     }
 
     private static graceNoteTrackInfo CreateFrom(TrackInfo trackInfo)

@@ -198,13 +198,12 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Authentication
                 user.FingerprintHandle = loginResponse.gracenoteUser;
             }
 
-		    var result = new AuthServiceResponse
+		    return new AuthServiceResponse
 		                     {
 			                     IsSuccessful = isSuccessful,
 			                     ErrorMessage = handlerResult.ErrorMessage,
 			                     User = user
 		                     };
-		    return result;
 		}
 
 		private AuthServiceResponse LogIn(MmcInternalUser user)
@@ -306,8 +305,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Authentication
             }
 
             _logger.Log($"Validating user {user.Email}...");
-            var validationResult = user.Validate();
-            return validationResult.IsValid;
+            return user.Validate().IsValid;
         }
 
 		#endregion

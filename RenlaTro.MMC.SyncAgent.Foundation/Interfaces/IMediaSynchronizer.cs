@@ -45,7 +45,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.Interfaces
         event EventHandler SynchronizationCompleted;
 
         /// <summary>Synchronize the current mm-client media with source media</summary>
-        /// <param name="cancellationTokenSource">The cancellation token source for synchronization process</param>
-        void Synchronize(CancellationToken cancellationTokenSource);
+        /// <param name="cancellationToken">The cancellation token for synchronization process</param>
+        void Synchronize(CancellationToken cancellationToken);
     }
 }

@@ -38,7 +38,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.LocalMediaServices
         /// </summary>
         public IEnumerable<UserMediaFile> GetMediaFiles()
         {
-            var currentUser = (MmcUser)_userSettingsService.CurrentUser;
+            var currentUser = _userSettingsService.CurrentUser;
 
             if (currentUser != null)
             {
@@ -56,7 +56,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.LocalMediaServices
         /// </summary>
         public IEnumerable<UserMediaPlaylist> GetMediaPlaylists()
         {
-            var currentUser = (MmcUser)_userSettingsService.CurrentUser;
+            var currentUser = _userSettingsService.CurrentUser;
 
             if (currentUser != null)
             {

@@ -21,7 +21,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources
         public abstract IEnumerable<MediaFile> GetPlaylistMediaFiles(string playlistId);
 
         /// <inheritdoc/>
-        public abstract MediaPlaylist AddPlaylist(string playlistId);
+        public abstract MediaPlaylist AddPlaylist(string playlistName);
 
         /// <inheritdoc/>
         public abstract void AddFileToPlaylist(MediaFile mediaFile, string playlistId);

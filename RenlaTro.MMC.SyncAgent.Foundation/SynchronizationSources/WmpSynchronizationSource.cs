@@ -275,12 +275,11 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources
 
         private MediaPlaylist CreateFrom(IWMPPlaylist wmpPlaylist)
         {
-            var playlist = new MediaPlaylist
+            return new MediaPlaylist
                 {
                     Name = wmpPlaylist.getItemInfo(PlaylistNameField), PlayerPlaylistId = wmpPlaylist.getItemInfo(PlaylistIdField),
                     UserMediaFiles = GetWmpPlaylistMediaFiles(wmpPlaylist).Select(m => new UserMediaFile{MediaFile = CreateFrom(m)}).ToList()
                 };
-            return playlist;
         }
 
         private static MediaFile CreateFrom(IWMPMedia wmpFile)

@@ -202,8 +202,7 @@ namespace RenlaTro.MMC.SyncAgent.Foundation.WebFileTransfer
 			var uri = new Uri(host);
 			// Takes the first cookie stored for the download host's scheme and authority only. If
 			// no cookie is stored, indexing [0] on the CookieCollection throws.
-			string sessionId = _cookieContainer.GetCookies(uri)[0].Value;
-			return sessionId;
+			return _cookieContainer.GetCookies(uri)[0].Value;
 		}
 
 		private void SetDownloadHeaders(WebClient webClient, User user)
