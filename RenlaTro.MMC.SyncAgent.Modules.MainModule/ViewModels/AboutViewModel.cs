@@ -5,7 +5,7 @@ using RenlaTro.MMC.SyncAgent.Modules.MainModule.Interfaces;
 using RenlaTro.Wpf.Infrastructure;
 using RenlaTro.Resources;
 using Microsoft.Practices.Prism.Commands;
-using MmcPrismUiModulesResources = RenlaTro.MMC.SyncAgent.Resources.MmcResources;
+using RenlaTro.MMC.SyncAgent.Resources;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels
 {
@@ -31,7 +31,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels
         {
             _environmentInfoService = environmentInfoService;
 
-            DoneCommand = new CommandViewModel(MmcPrismUiModulesResources.Done, new DelegateCommand(() => 
+            DoneCommand = new CommandViewModel(MmcResources.Done, new DelegateCommand(() => 
             {
                 AboutViewShown.RaiseEvent(this); 
             }));

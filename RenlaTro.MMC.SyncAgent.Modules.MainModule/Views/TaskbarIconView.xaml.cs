@@ -16,11 +16,11 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.Views
         /// through this instance.
         /// </summary>
         private FancyBalloon _fancyBalloon;
-        private event EventHandler _TaskbarIconBalloonClosed;
+        private event EventHandler _taskbarIconBalloonClosed;
         public event EventHandler TaskbarIconBalloonClosed
         {
-            add { _TaskbarIconBalloonClosed += value; }
-            remove { _TaskbarIconBalloonClosed -= value; }
+            add { _taskbarIconBalloonClosed += value; }
+            remove { _taskbarIconBalloonClosed -= value; }
         }
 
         public ITaskbarIconViewModel TaskbarIconContext
@@ -57,7 +57,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.Views
                 onBalloonClosed = (sender, e) =>
                 {
                     _fancyBalloon.BalloonClosed -= onBalloonClosed;
-                    _TaskbarIconBalloonClosed.RaiseEvent(this);
+                    _taskbarIconBalloonClosed.RaiseEvent(this);
                 };
                 _fancyBalloon.BalloonClosed += onBalloonClosed;
 

@@ -81,7 +81,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
 			switch (_mmcFoundationConfigManager.HardwareManufactureReferrer)
 			{
 				case "solvimex":
-					return new BitmapImage(new Uri("pack://application:,,,/RenlaTro.MMC.SyncAgent.Resources;component/Images/SolvimexLogo_168x45.png"));
+					return new BitmapImage(new Uri(MmcResourcePaths.SolvimexLogo));
 				default:
 					return null;
 			}

@@ -65,7 +65,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Authentication
 
             LoginFacebookCommand = new DescribedCommandViewModel(
                 MmcResources.LoginFacebookCommandName, new DelegateCommand(FacebookLogin), GlobalResources.LoginFacebookDescription,
-                new BitmapImage(new Uri(@"pack://application:,,,/RenlaTro.MMC.SyncAgent.Resources;component/Images/AppbarSocialFacebookVariant_light_76x76.png")));
+                new BitmapImage(new Uri(MmcResourcePaths.AppbarSocialFacebookLight)));
 
             ForgotPasswordCommand = new CommandViewModel(GlobalResources.ForgotPassword,
                 new DelegateCommand(() => webSiteRedirector.Redirect(mmcFoundationConfigManager.ForgotPasswordUrl, null)));

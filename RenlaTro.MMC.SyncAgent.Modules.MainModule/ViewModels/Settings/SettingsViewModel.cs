@@ -8,7 +8,7 @@ using RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource
 using RenlaTro.UiModules;
 using RenlaTro.Wpf.Infrastructure;
 using RenlaTro.Resources;
-using MmcPrismUiModulesResources = RenlaTro.MMC.SyncAgent.Resources.MmcResources;
+using RenlaTro.MMC.SyncAgent.Resources;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Settings
 {
@@ -140,7 +140,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Settings
 
             // The second value is the total, already synchronized plus pending. For example, 40
             // done and 60 pending shows 40 of 100.
-            SynchronizedTracksInfo = string.Format(MmcPrismUiModulesResources.TracksSynchronized, _synchronizationService.AlreadySynchronizedFilesAmount,
+            SynchronizedTracksInfo = string.Format(MmcResources.TracksSynchronized, _synchronizationService.AlreadySynchronizedFilesAmount,
                 _synchronizationService.AlreadySynchronizedFilesAmount + _synchronizationService.ShouldBeSynchronizedFilesAmount);
 
             ChangeSourceCommand = new CommandViewModel(GlobalResources.Change, new DelegateCommand(ChangeSource));
@@ -151,12 +151,12 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Settings
                 SettingsChanged.RaiseEvent(this, new SettingsChangedEventArgs { IsChanged = true, ShouldLogOut = true });
             }));
 
-            CancelCommand = new CommandViewModel(MmcPrismUiModulesResources.Cancel.ToUpperInvariant(), new DelegateCommand(() =>
+            CancelCommand = new CommandViewModel(MmcResources.Cancel.ToUpperInvariant(), new DelegateCommand(() =>
             {
                 SettingsChanged.RaiseEvent(this, new SettingsChangedEventArgs {IsChanged = false});
             }));
 
-           ApplyCommand = new CommandViewModel(MmcPrismUiModulesResources.Apply.ToUpperInvariant(), new DelegateCommand(PerformApply, CanApply));
+           ApplyCommand = new CommandViewModel(MmcResources.Apply.ToUpperInvariant(), new DelegateCommand(PerformApply, CanApply));
         }
 
         /// <summary>

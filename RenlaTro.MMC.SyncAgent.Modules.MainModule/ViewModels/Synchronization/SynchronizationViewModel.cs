@@ -218,7 +218,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.Synchronization
             _synchronizationService.SynchronizationCompleted -= _onSynchronizationFinished;
             _synchronizationService.SynchronizationStopped -= _onSynchronizationFinished;
 
-            (SynchronizationCompleted).RaiseEvent(this);
+            SynchronizationCompleted.RaiseEvent(this);
         }
 
         private bool CanNext()

@@ -7,6 +7,7 @@ using RenlaTro.Common;
 using RenlaTro.Common.Extensions;
 using RenlaTro.Common.FileSystemUtilities;
 using RenlaTro.Wpf.Infrastructure;
+using MediaSource = RenlaTro.MMC.SyncAgent.Foundation.SynchronizationSources.SynchronizationSource;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource
 {
@@ -165,7 +166,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
             // finishes.
             IsBusy = true;
 
-            _applicationDispatcher.BeginInvoke(new Action(() =>
+            _applicationDispatcher.BeginInvoke(() =>
             {
                 Task.Factory.StartNew(() =>
                 {
@@ -179,14 +180,14 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
 
                         // Children are added through the dispatcher because an
                         // ObservableCollection bound in WPF is changed on the UI thread.
-                        _applicationDispatcher.BeginInvoke(new Action(() => _children.Add(child)));
+                        _applicationDispatcher.BeginInvoke(() => _children.Add(child));
                     }
 
                     IsBusy = false;
 
                     Refresh();
                 });
-            }));
+            });
         }
 
         private void CountFolderMediaFiles()
@@ -194,22 +195,20 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
             // Its own flag, so the subfolder scan cannot clear it; Refresh raises the change.
             _isCountingFiles = true;
 
-            _applicationDispatcher.BeginInvoke(new Action(() =>
+            _applicationDispatcher.BeginInvoke(() =>
             {
                 Task.Factory.StartNew(() =>
                 {
-                    var supportedMediaFilesExtensions = "*.aac|*.aif|*.iff|*.mp3|*.mpa|*.ra|*.wav|*.wma|*.m4a|*.ogg|*.flac";
-
-                    // Only files from 102400 bytes (100 KB) to 104857600 bytes (100 MB) inclusive
-                    // count. A 50 KB mp3, for example, is ignored.
-                    _folderMediaFilesAmount = _fileSystemSearcher.GetDirectoryFiles(Path, supportedMediaFilesExtensions, false)
-                                                          .Count(fi => fi.Length >= 102400 && fi.Length <= 104857600);
+                    // Only files from MinFileSize (100 KB) to MaxFileSize (100 MB) inclusive count, as
+                    // in the synchronization. A 50 KB mp3, for example, is ignored.
+                    _folderMediaFilesAmount = _fileSystemSearcher.GetDirectoryFiles(Path, MediaSource.MmcMusicSearchPattern, false)
+                                                          .Count(fi => fi.Length >= MediaSource.MinFileSize && fi.Length <= MediaSource.MaxFileSize);
 
                     _isCountingFiles = false;
 
                     Refresh();
                 });
-            }));
+            });
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ using RenlaTro.MMC.SyncAgent.Foundation.Interfaces;
 using RenlaTro.MMC.SyncAgent.Modules.MainModule.Interfaces;
 using RenlaTro.Resources;
 using RenlaTro.Wpf.Infrastructure;
-using MmcPrismUiModulesResources = RenlaTro.MMC.SyncAgent.Resources.MmcResources;
+using RenlaTro.MMC.SyncAgent.Resources;
 
 namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSource
 {
@@ -22,7 +22,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
         {
             get
             {
-                return new FolderSynchronizationSourceSummaryViewModel(MmcPrismUiModulesResources.OtherFolder, this);
+                return new FolderSynchronizationSourceSummaryViewModel(MmcResources.OtherFolder, this);
             }
         }
 

@@ -41,9 +41,9 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
                     case DomainModel.Entities.SynchronizationSourceType.Itunes:
                         // The pack URI needs the resources assembly to be referenced and the image
                         // built as a Resource.
-                        return new PlayerSynchronizationSourceSummaryViewModel(MmcResources.iTunes, new BitmapImage(new Uri("pack://application:,,,/RenlaTro.MMC.SyncAgent.Resources;component/Images/AppbarMusic_76x76.png")), this);
+                        return new PlayerSynchronizationSourceSummaryViewModel(MmcResources.iTunes, new BitmapImage(new Uri(MmcResourcePaths.AppbarMusic)), this);
                     case DomainModel.Entities.SynchronizationSourceType.Wmp:
-                        return new PlayerSynchronizationSourceSummaryViewModel(MmcResources.WMP, new BitmapImage(new Uri("pack://application:,,,/RenlaTro.MMC.SyncAgent.Resources;component/Images/AppbarOSWindowsPhoneRound_76x76.png")), this);
+                        return new PlayerSynchronizationSourceSummaryViewModel(MmcResources.WMP, new BitmapImage(new Uri(MmcResourcePaths.AppbarOsWindows)), this);
                     // Any other source type throws; adding a player type needs its own case here.
                     default:
                         throw new ArgumentOutOfRangeException("SynchronizationSource.Type");

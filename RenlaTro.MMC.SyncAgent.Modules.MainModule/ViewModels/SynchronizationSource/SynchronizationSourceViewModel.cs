@@ -36,7 +36,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
 		#region Constructors
 
 		protected SynchronizationSourceViewModel(ISynchronizationSource synchronizationSource, IFolderSelector folderSelector)
-			: base(GetSynchronizatioSourceName(synchronizationSource.Type))
+			: base(GetSynchronizationSourceName(synchronizationSource.Type))
 		{
 			SynchronizationSource = synchronizationSource;
 			FolderSelector = folderSelector;
@@ -111,7 +111,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.SynchronizationSo
 
 		#region Methods
 
-		private static string GetSynchronizatioSourceName(SynchronizationSourceType sourceType)
+		private static string GetSynchronizationSourceName(SynchronizationSourceType sourceType)
 		{
 			switch (sourceType)
 			{

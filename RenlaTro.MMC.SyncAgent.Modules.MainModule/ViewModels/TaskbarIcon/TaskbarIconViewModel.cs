@@ -274,7 +274,7 @@ namespace RenlaTro.MMC.SyncAgent.Modules.MainModule.ViewModels.TaskbarIcon
         {
             // isForced skips the user's ShouldShowNotifications setting.
             if (_userSettingsService.ShouldShowNotifications || isForced)
-                _applicationDispatcher.Invoke(new Action(() => _taskbarIconView.ShowBalloon(_notificationMessage)));
+                _applicationDispatcher.Invoke(() => _taskbarIconView.ShowBalloon(_notificationMessage));
         }
 
         private void UpdateSyncInfo()
