@@ -28,12 +28,11 @@ namespace RenlaTro.MMC.WebServices
             // The cookie container comes from the caller, so cookies the server sets here are
             // visible to any other proxy built on the same container, which is how a session from
             // sign-in reaches these calls.
-            var userContentService = new UserContentServiceService
+            _userContentService = new UserContentServiceService
                                     {
                                         CookieContainer =cookieContainer,
                                         UserAgent = environmentInfoService.GetSoapUserAgentHeader()
                                     };
-            _userContentService = userContentService;
         }
 
         /// <summary>

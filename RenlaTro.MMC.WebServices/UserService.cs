@@ -37,12 +37,11 @@ namespace RenlaTro.MMC.WebServices
         {
             // Uses the same user agent header as the user content proxy, both taken from the
             // environment info service at construction time.
-            var userService = new UserServiceService  
+            _userService = new UserServiceService
                               {
                                   CookieContainer = cookieContainer,
                                   UserAgent = environmentInfoService.GetSoapUserAgentHeader()
                               };
-            _userService = userService;
         }
 
         /// <summary>

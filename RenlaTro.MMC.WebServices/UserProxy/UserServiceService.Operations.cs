@@ -15,14 +15,14 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
             // If nothing is attached here, the completion is dropped silently, and so is any error
             // the call produced. A failure is seen only by code that attached a handler before the
             // call ended.
-            if ((this.fh != null)) {
+            if ((this.sendMobileAppToAnonymousUserCompletedHandlers != null)) {
                 // The cast holds because InvokeAsync always hands this callback an
                 // InvokeCompletedEventArgs. That one object carries the results array, the
                 // exception, the cancel flag and the caller's userState.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are forwarded, not thrown here, so a handler has to look at
                 // them itself before trusting the results.
-                this.fh(this, new sendMobileAppToAnonymousUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendMobileAppToAnonymousUserCompletedHandlers(this, new sendMobileAppToAnonymousUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -77,11 +77,11 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// including a failure, is dropped.
         /// </summary>
         private void OnsaveMsisdnToAnonymousUserOperationCompleted(object arg) {
-            if ((this.fi != null)) {
+            if ((this.saveMsisdnToAnonymousUserCompletedHandlers != null)) {
                 // Same cast as in the other completion callbacks; InvokeAsync always passes this
                 // type.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fi(this, new saveMsisdnToAnonymousUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.saveMsisdnToAnonymousUserCompletedHandlers(this, new saveMsisdnToAnonymousUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// Completion for anonymousLogin. Nothing is raised when no handler is attached.
         /// </summary>
         private void OnanonymousLoginOperationCompleted(object arg) {
-            if ((this.fj != null)) {
+            if ((this.anonymousLoginCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fj(this, new anonymousLoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anonymousLoginCompletedHandlers(this, new anonymousLoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -170,9 +170,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// lost.
         /// </summary>
         private void OnregisterAndLoginAnonymousUserOperationCompleted(object arg) {
-            if ((this.fk != null)) {
+            if ((this.registerAndLoginAnonymousUserCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fk(this, new registerAndLoginAnonymousUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.registerAndLoginAnonymousUserCompletedHandlers(this, new registerAndLoginAnonymousUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -209,9 +209,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// never seen on the asynchronous path.
         /// </summary>
         private void OnunregisterUserOperationCompleted(object arg) {
-            if ((this.fl != null)) {
+            if ((this.unregisterUserCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fl(this, new unregisterUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.unregisterUserCompletedHandlers(this, new unregisterUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -281,9 +281,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// error.
         /// </summary>
         private void OnregisterWithErrorCodesOperationCompleted(object arg) {
-            if ((this.fm != null)) {
+            if ((this.registerWithErrorCodesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fm(this, new registerWithErrorCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.registerWithErrorCodesCompletedHandlers(this, new registerWithErrorCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +347,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// Completion for registerMobile. Nothing is raised when no handler is attached.
         /// </summary>
         private void OnregisterMobileOperationCompleted(object arg) {
-            if ((this.fn != null)) {
+            if ((this.registerMobileCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fn(this, new registerMobileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.registerMobileCompletedHandlers(this, new registerMobileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -384,9 +384,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// Completion for loginThroughFacebookWithConduit. A missing handler drops the outcome.
         /// </summary>
         private void OnloginThroughFacebookWithConduitOperationCompleted(object arg) {
-            if ((this.fo != null)) {
+            if ((this.loginThroughFacebookWithConduitCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fo(this, new loginThroughFacebookWithConduitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginThroughFacebookWithConduitCompletedHandlers(this, new loginThroughFacebookWithConduitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -427,9 +427,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// Completion for loginThroughFacebook. A missing handler drops the outcome.
         /// </summary>
         private void OnloginThroughFacebookOperationCompleted(object arg) {
-            if ((this.fp != null)) {
+            if ((this.loginThroughFacebookCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fp(this, new loginThroughFacebookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginThroughFacebookCompletedHandlers(this, new loginThroughFacebookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -470,9 +470,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// Completion for loginThroughFacebookMobile. A missing handler drops the outcome.
         /// </summary>
         private void OnloginThroughFacebookMobileOperationCompleted(object arg) {
-            if ((this.fq != null)) {
+            if ((this.loginThroughFacebookMobileCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fq(this, new loginThroughFacebookMobileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginThroughFacebookMobileCompletedHandlers(this, new loginThroughFacebookMobileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -507,9 +507,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         /// Completion for loginThroughFacebookWithTV. A missing handler drops the outcome.
         /// </summary>
         private void OnloginThroughFacebookWithTVOperationCompleted(object arg) {
-            if ((this.fr != null)) {
+            if ((this.loginThroughFacebookWithTVCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fr(this, new loginThroughFacebookWithTVCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginThroughFacebookWithTVCompletedHandlers(this, new loginThroughFacebookWithTVCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -545,9 +545,9 @@ namespace RenlaTro.MMC.WebServices.UserProxy {
         }
         
         private void OnloginDesktopThroughFacebookOperationCompleted(object arg) {
-            if ((this.fs != null)) {
+            if ((this.loginDesktopThroughFacebookCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fs(this, new loginDesktopThroughFacebookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginDesktopThroughFacebookCompletedHandlers(this, new loginDesktopThroughFacebookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
